@@ -313,7 +313,7 @@ namespace PrilaTix
             #region Monitoring thread - Start
             this.Job_MonitorAllServiceInstance = new CTimerJob();
             this.Job_MonitorAllServiceInstance.ExecutionTime += new EventHandler<System.Timers.ElapsedEventArgs>(StartJobs_ReadyToRun);
-            this.Job_MonitorAllServiceInstance.Start(intervalInMS: ScheduledServicesManager_MonitoringThreadFrequency, isTimerEvent: true);
+            this.Job_MonitorAllServiceInstance.Start(ScheduledServicesManager_MonitoringThreadFrequency, true);
             #endregion
         }
 

@@ -201,7 +201,7 @@ namespace PrilaTix
 
         public enum SchedulerFrequencyTypes
         {
-            SingleExeuctionPerDay,
+            Daily,
             MultipleExecutionPerDay,
             OneTimeExeuction
         }

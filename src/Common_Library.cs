@@ -23,7 +23,8 @@ namespace PrilaTix {
     public enum JobStatus {
         Working,
         Idle,
-        Scheduled
+        Scheduled,
+        InActive
     }
 
     public enum WhoIS_RecordType { domain, nameserver, registrar }
@@ -99,3 +100,5 @@ namespace PrilaTix {
         HTTP_FORM_InSecure_Attributes
     }
 }
+
+namespace PrilaTix.Definations { }

@@ -276,7 +276,7 @@ namespace PrilaTix
         /// Converts null object to empty string
         /// </summary>
         /// <param name="_anyObject">Any object</param>
-        public static string N2S(object _anyObject)
+        public static string N2S(this object _anyObject)
         {
             return _anyObject == null ? "" : _anyObject.ToString();
         }
@@ -2074,3 +2074,5 @@ namespace PrilaTix
         }
     }
 }
+
+namespace PrilaTix.Utility { }

@@ -284,7 +284,7 @@ namespace PrilaTix.UserControls
             this.Monitoring_ServerFiles.RefreshStatusRequest += new System.EventHandler(this.Monitoring_ServerFiles_RefreshStatusRequest);
             this.Monitoring_ServerFiles.DisableMonitorsRequest += new System.EventHandler(this.Monitoring_ServerFiles_DisableMonitorsRequest);
             this.Monitoring_ServerFiles.EnableMonitorsRequest += new System.EventHandler(this.Monitoring_ServerFiles_EnableMonitorsRequest);
-            this.Monitoring_ServerFiles.JobExecutionError += new PrilaTix.UserControls.EventHandler_JobActionNotification(this.Monitoring_ServerFiles_JobExecutionError);
+            this.Monitoring_ServerFiles.JobExecutionError += new PrilaTix.EventHandler_JobActionNotification(this.Monitoring_ServerFiles_JobExecutionError);
             // 
             // Monitoring_ExternalProgramExecution
             // 
@@ -307,7 +307,7 @@ namespace PrilaTix.UserControls
             this.Monitoring_ExternalProgramExecution.RefreshStatusRequest += new System.EventHandler(this.Monitoring_ExternalProgramExecution_RefreshStatusRequest);
             this.Monitoring_ExternalProgramExecution.DisableMonitorsRequest += new System.EventHandler(this.Monitoring_ExternalProgramExecution_DisableMonitorsRequest);
             this.Monitoring_ExternalProgramExecution.EnableMonitorsRequest += new System.EventHandler(this.Monitoring_ExternalProgramExecution_EnableMonitorsRequest);
-            this.Monitoring_ExternalProgramExecution.JobExecutionError += new PrilaTix.UserControls.EventHandler_JobActionNotification(this.Monitoring_ExternalProgramExecution_JobExecutionError);
+            this.Monitoring_ExternalProgramExecution.JobExecutionError += new PrilaTix.EventHandler_JobActionNotification(this.Monitoring_ExternalProgramExecution_JobExecutionError);
             // 
             // Monitoring_Ping
             // 
@@ -329,7 +329,7 @@ namespace PrilaTix.UserControls
             this.Monitoring_Ping.RefreshStatusRequest += new System.EventHandler(this.Monitoring_Ping_RefreshStatusRequest);
             this.Monitoring_Ping.DisableMonitorsRequest += new System.EventHandler(this.Monitoring_Ping_DisableMonitorsRequest);
             this.Monitoring_Ping.EnableMonitorsRequest += new System.EventHandler(this.Monitoring_Ping_EnableMonitorsRequest);
-            this.Monitoring_Ping.JobExecutionError += new PrilaTix.UserControls.EventHandler_JobActionNotification(this.Monitoring_Ping_JobExecutionError);
+            this.Monitoring_Ping.JobExecutionError += new PrilaTix.EventHandler_JobActionNotification(this.Monitoring_Ping_JobExecutionError);
             // 
             // Monitoring_HTTPLookup
             // 
@@ -351,7 +351,7 @@ namespace PrilaTix.UserControls
             this.Monitoring_HTTPLookup.RefreshStatusRequest += new System.EventHandler(this.Monitoring_HTTPLookup_RefreshStatusRequest);
             this.Monitoring_HTTPLookup.DisableMonitorsRequest += new System.EventHandler(this.Monitoring_HTTPLookup_DisableMonitorsRequest);
             this.Monitoring_HTTPLookup.EnableMonitorsRequest += new System.EventHandler(this.Monitoring_HTTPLookup_EnableMonitorsRequest);
-            this.Monitoring_HTTPLookup.JobExecutionError += new PrilaTix.UserControls.EventHandler_JobActionNotification(this.Monitoring_HTTPLookup_JobExecutionError);
+            this.Monitoring_HTTPLookup.JobExecutionError += new PrilaTix.EventHandler_JobActionNotification(this.Monitoring_HTTPLookup_JobExecutionError);
             // 
             // Monitoring_FTPDownloads
             // 
@@ -372,7 +372,7 @@ namespace PrilaTix.UserControls
             this.Monitoring_FTPDownloads.RefreshStatusRequest += new System.EventHandler(this.Monitoring_FTPDownloads_RefreshStatusRequest);
             this.Monitoring_FTPDownloads.DisableMonitorsRequest += new System.EventHandler(this.Monitoring_FTPDownloads_DisableMonitorsRequest);
             this.Monitoring_FTPDownloads.EnableMonitorsRequest += new System.EventHandler(this.Monitoring_FTPDownloads_EnableMonitorsRequest);
-            this.Monitoring_FTPDownloads.JobExecutionError += new PrilaTix.UserControls.EventHandler_JobActionNotification(this.Monitoring_FTPDownloads_JobExecutionError);
+            this.Monitoring_FTPDownloads.JobExecutionError += new PrilaTix.EventHandler_JobActionNotification(this.Monitoring_FTPDownloads_JobExecutionError);
             // 
             // pbRefreshLogNDetails
             // 
