@@ -9,7 +9,27 @@ namespace PrilaTix.UserControls
         public UC_OptimizationHintsSummary()
         {
             InitializeComponent();
-            
+            SiteStats_HintsTotal.Click += SiteStats_Hints_Click;
+            SiteStats_HintsSecurity.Click += SiteStats_Hints_Click;
+            SiteStats_HintsPerfSEO.Click += SiteStats_Hints_Click;
+            SiteStats_HintsOthers.Click += SiteStats_Hints_Click;
+            cmdExport.Click += cmdExport_Click;
+        }
+
+        /// <summary>
+        /// Lists the issues of the clicked count, which its Tag holds.
+        /// </summary>
+        private void SiteStats_Hints_Click(object sender, EventArgs e)
+        {
+            List<Issue> _issues = (List<Issue>)((Control)sender).Tag;
+            ShowIssueList _issueList = new ShowIssueList();
+            _issueList.UpdateIssueList(ref _issues, ref Program.AppDataStore.SS);
+            _issueList.Show();
+        }
+
+        private void cmdExport_Click(object sender, EventArgs e)
+        {
+            Program.AppDataStore.SS.SaveIssueListToFile();
         }
 
         /// <summary>
