@@ -1695,7 +1695,7 @@ namespace PrilaTix
 
                 if (SimpleURL.Contains('?'))
                 {
-                    PageName = SimpleURL.Substring(0, SimpleURL.IndexOf('?') - 1);
+                    PageName = SimpleURL.Substring(0, SimpleURL.IndexOf('?'));
                 }
                 else
                 {

@@ -1007,7 +1007,7 @@ namespace PrilaTix
                         Application.ProductName);
                 }
                 else
-                    MessageBox.Show(exp.InnerException.Message, "Error...");
+                    MessageBox.Show((exp.InnerException ?? exp).Message, "Error...");
             }
             catch (Exception e)
             {

@@ -35,8 +35,7 @@ namespace PrilaTix
                 _SiteURL = CleanURL(_SiteURL);
 
                 string Hash = CheckHash(GetHash(_SiteURL));
-                this._GooglePR_URL += _SiteURL + "&ch=" + Hash;
-                string Response = GetResponse(this._GooglePR_URL);
+                string Response = GetResponse(this._GooglePR_URL + _SiteURL + "&ch=" + Hash);
                 string _PR = null;
                 if (Response != null)
                 {

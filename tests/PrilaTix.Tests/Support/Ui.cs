@@ -85,6 +85,21 @@ namespace PrilaTix.Tests
         }
 
         /// <summary>
+        /// A handler for a file dialog (under Mono a form of its own): types the path into its
+        /// file name box and presses Save (or Open), as a user would.
+        /// </summary>
+        public static Action<Form> FileName(string _path)
+        {
+            return _form =>
+            {
+                List<Control> _all = new List<Control>();
+                for (int i = -1; i < _all.Count; i++) _all.AddRange((i < 0 ? _form : _all[i]).Controls.Cast<Control>());
+                _all.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = _path;
+                _all.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            };
+        }
+
+        /// <summary>
         /// The first control of the given name and type below the parent.
         /// </summary>
         public static T Find<T>(Control _parent, string _name) where T : Control
