@@ -236,7 +236,6 @@ namespace PrilaTix
                 if (VIEWSTATE.Length > 0)
                     txtHiddenFields.Text += W + W + "__VIEWSTATE: " + W + VIEWSTATE + W;
                 
-                    txtHiddenFields.Text += W + s2.ToString();
 
 
 

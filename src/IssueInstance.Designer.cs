@@ -30,6 +30,7 @@ namespace PrilaTix
             this.lblCategory.Name = "lblCategory";
             this.lblCategory.Size = new System.Drawing.Size(600, 16);
             this.lblCategory.TabIndex = 0;
+            this.lblCategory.UseMnemonic = false;
             // 
             // lblSeverity
             // 
@@ -44,6 +45,7 @@ namespace PrilaTix
             this.lblURL.Name = "lblURL";
             this.lblURL.Size = new System.Drawing.Size(906, 16);
             this.lblURL.TabIndex = 2;
+            this.lblURL.UseMnemonic = false;
             // 
             // lblVerificationStatus
             // 
@@ -51,6 +53,7 @@ namespace PrilaTix
             this.lblVerificationStatus.Name = "lblVerificationStatus";
             this.lblVerificationStatus.Size = new System.Drawing.Size(906, 16);
             this.lblVerificationStatus.TabIndex = 3;
+            this.lblVerificationStatus.UseMnemonic = false;
             // 
             // IssueInstance
             // 
