@@ -125,11 +125,13 @@ namespace PrilaTix
                 
 
                 CFSMonitoring_Base metaData = null;
-                // A load error only shows a message and the method goes on, so metaData may still
-                // be null at the next lines; only a clean load with no data returns early.
+                // A load error, or a clean load with no data, shows a message and returns early.
                 Exception ex3 = CFSMonitoring_Base.LoadDataFromMetaFile(Job_Configuration.MetaFilePath, ref metaData);
                 if (ex3 != null)
+                {
                     Util.ShowError("Load Job Configuration:: Server Files Monitoring", new Exception("Failed to load meta file : " + Job_Configuration.MetaFilePath + System.Environment.NewLine + "Error: " + ex3.Message));
+                    return;
+                }
                 else if (metaData == null)
                 {
                     Util.ShowError("Load Job Configuration:: Server Files Monitoring", new Exception("Failed to load meta data from : " + Job_Configuration.MetaFilePath));

@@ -93,8 +93,9 @@ namespace PrilaTix.FTP
                 if (Util.N2S(fName).Trim().Length == 0)
                     return false;
 
-                _metaInfo.ConnectionSettings = this.ConnectionSettings;
-                // The password is blanked so it is not written into the XML file.
+                // A copy is saved, so blanking its password (to keep it out of the XML file)
+                // leaves the live settings able to log in.
+                _metaInfo.ConnectionSettings = this.ConnectionSettings.GetCopy();
                 _metaInfo.ConnectionSettings.Password = "";
                 // XmlSerializer cannot write a System.Uri, so the root address is stored as its
                 // original string and rebuilt on load.
