@@ -177,6 +177,7 @@ namespace PrilaTix.FTP
             // 
             this.AcceptButton = this.cmdOK;
             this.CancelButton = this.cmdCancel;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.ClientSize = new System.Drawing.Size(467, 309);
             this.Controls.Add(this.lblServerPath);
             this.Controls.Add(this.cboServerPath);
@@ -194,7 +195,6 @@ namespace PrilaTix.FTP
             this.Controls.Add(this.nudReadWriteTimeout);
             this.Controls.Add(this.cmdOK);
             this.Controls.Add(this.cmdCancel);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "Form_FTPConnectionSettings";

@@ -57,7 +57,7 @@ namespace PrilaTix.FTP
             this.chkSupressNotificationOfMissingFiles.Name = "chkSupressNotificationOfMissingFiles";
             this.chkSupressNotificationOfMissingFiles.Size = new System.Drawing.Size(440, 20);
             this.chkSupressNotificationOfMissingFiles.TabIndex = 3;
-            this.chkSupressNotificationOfMissingFiles.Text = "Do not notify about files of the meta file that are missing on the server";
+            this.chkSupressNotificationOfMissingFiles.Text = "Do not notify about files missing on the server";
             this.chkSupressNotificationOfMissingFiles.UseVisualStyleBackColor = true;
             // 
             // chkSupressNotificationOfNewFiles
@@ -92,10 +92,9 @@ namespace PrilaTix.FTP
             // Form_MonitoringJob_ServerFiles_Settings
             // 
             this.AcceptButton = this.cmdOK;
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.SkyBlue;
             this.CancelButton = this.cmdCancel;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.ClientSize = new System.Drawing.Size(464, 163);
             this.ControlBox = false;
             this.Controls.Add(this.lblMetaFilePath);
@@ -106,7 +105,6 @@ namespace PrilaTix.FTP
             this.Controls.Add(this.cmdOK);
             this.Controls.Add(this.cmdCancel);
             this.Font = new System.Drawing.Font("Calibri", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Name = "Form_MonitoringJob_ServerFiles_Settings";
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;

@@ -136,7 +136,7 @@ namespace PrilaTix.FTP
             // columnName
             // 
             this.columnName.Text = "Name";
-            this.columnName.Width = 160;
+            this.columnName.Width = 140;
             // 
             // columnSize
             // 
@@ -147,7 +147,7 @@ namespace PrilaTix.FTP
             // columnModified
             // 
             this.columnModified.Text = "Date Modified";
-            this.columnModified.Width = 110;
+            this.columnModified.Width = 130;
             // 
             // columnPermissions
             // 

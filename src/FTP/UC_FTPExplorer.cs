@@ -216,5 +216,57 @@ namespace PrilaTix.FTP
             }
         }
         #endregion
+
+        #region Scheduled download
+        /// <summary>
+        /// Sets up a scheduled download as the user chooses: connection, local folder, overwrite or
+        /// not, and schedule.
+        /// </summary>
+        /// <returns>The new service, not yet added to any manager, or null when the user cancels.</returns>
+        public CScheduledService ScheduleDownloadJob()
+        {
+            try
+            {
+                Form_FTPConnectionSettings _ftpForm = new Form_FTPConnectionSettings();
+                _ftpForm.ConnectionSettings = _connectionSettings == null ? new FTPConnectionSettings() : _connectionSettings.GetCopy();
+                if (_ftpForm.ShowDialog() != DialogResult.OK)
+                    return null;
+
+                string _localFolder;
+                if (Util.Show_BrowserDialog(ucLocalFolder.ParentFolderPath, out _localFolder, "Select the folder to download into...") != DialogResult.OK)
+                    return null;
+
+                bool _overwrite = MessageBox.Show("Overwrite files that already exist in " + _localFolder + "?", "FTP Download", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+
+                CSchedulerConfiguration _schedulerSettings = new CSchedulerConfiguration();
+                Form_SchedulerSettings _frmSchedule = new Form_SchedulerSettings(_schedulerSettings);
+                if (_frmSchedule.ShowDialog() != DialogResult.OK)
+                    return null;
+
+                CJob_FTPDownload _job = new CJob_FTPDownload();
+                _job.ConnectionSettings = _ftpForm.ConnectionSettings.GetCopy();
+                // The background job opens its own sessions; a kept-alive session of the explorer
+                // could make the server refuse them.
+                _job.ConnectionSettings.KeepAlive = false;
+                _job.ConnectionSettings.KeepAliveIOOperations = false;
+                _job.JobData_DownloadAtLocalFolderPath = _localFolder;
+                _job.JobData_OverWriteExistingFiles_Download = _overwrite;
+
+                CScheduledService _srv = new CScheduledService();
+                _srv.ServiceDescription = "FTP Download: " + _job.ConnectionSettings.FTPServerPath;
+                _srv.ServiceDescriptionShort = _job.ConnectionSettings.FTPServerPath;
+                _srv.ServiceType = ScheduledServiceType.FTPDownload;
+                _srv.SchedulerConfiguration = _schedulerSettings;
+                _srv.ServiceStatus = ScheduledServiceStatus.Enabled;
+                _srv.Job = _job;
+                return _srv;
+            }
+            catch (Exception exc)
+            {
+                Util.ShowError(exc.Message);
+                return null;
+            }
+        }
+        #endregion
     }
 }

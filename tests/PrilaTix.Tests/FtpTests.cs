@@ -294,6 +294,54 @@ namespace PrilaTix.Tests
             Assert.Contains("Failed to load meta file", _texts.Single());
         }
 
+        [Fact]
+        public void ScheduledDownload_BringsTheTreeAndReturnsToIdle_UnreachableServerFailsAndReturnsToIdle()
+        {
+            _ftp.Put("top.txt", "top");
+            _ftp.Put("folder/inner.txt", "inner");
+            var _manager = new CScheduledServicesManager();
+            var _completions = new ConcurrentDictionary<string, Tuple<bool, JobStatus>>();
+            try
+            {
+                string _unreachable = "ftp://127.0.0.1:" + LoopbackHttp.FreePort() + "/";
+                foreach (string _server in new[] { _ftp.Url("/"), _unreachable })
+                {
+                    CScheduledService _service = null;
+                    Ui.WithDialogs(() => _service = _explorer.ScheduleDownloadJob(), _form =>
+                    {
+                        Ui.Find<ComboBox>(_form, "cboServerPath").Text = _server;
+                        Ui.Find<TextBox>(_form, "txtUserName").Text = LoopbackFtp.User;
+                        Ui.Find<TextBox>(_form, "txtPassword").Text = LoopbackFtp.Password;
+                        Ui.Find<Button>(_form, "cmdOK").PerformClick();
+                    },
+                    // The folder dialog opens on the local pane's folder.
+                    _form => _form.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick(),
+                    Ui.Answer(DialogResult.No),
+                    _form =>
+                    {
+                        Ui.Find<RadioButton>(_form, "rdoOneTimeExecution").Checked = true;
+                        Ui.Find<DateTimePicker>(_form, "dtpTimeToScheduleEvent").Value = DateTime.Today;
+                        Ui.Find<Button>(_form, "cmdOK").PerformClick();
+                    });
+
+                    Assert.Equal("FTP Download: " + _server, _service.ServiceDescription);
+                    Assert.Equal(ScheduledServiceType.FTPDownload, _service.ServiceType);
+                    _service.Job.JobCompleted += (s, e) => _completions[_server] = Tuple.Create(e.success, s.JobStatus);
+                    Assert.True(_manager.Add(_service, false));
+                }
+
+                Assert.True(Ui.WaitFor(() => _completions.Count == 2));
+                Assert.Equal("top", File.ReadAllText(Path.Combine(_local, "top.txt")));
+                Assert.Equal("inner", File.ReadAllText(Path.Combine(_local, "folder", "inner.txt")));
+                Assert.Equal(Tuple.Create(true, JobStatus.Idle), _completions[_ftp.Url("/")]);
+                Assert.Equal(Tuple.Create(false, JobStatus.Idle), _completions[_unreachable]);
+            }
+            finally
+            {
+                _manager.StopServiceMonitoring();
+            }
+        }
+
         #region Rules
         [Theory]
         [InlineData("-rw-r--r--   1 root     root         5000 Mar  3  2020 my file.txt", FTPDirectoryListingStyle.UNIX, "my file.txt", FTPContentType.file, 5000, "2020-03-03 00:00", "ftp://h/d/my%20file.txt")]
