@@ -55,5 +55,31 @@ namespace PrilaTix.Tests
             Assert.Equal(DialogResult.Cancel, result);
             Assert.Equal(CSchedulerConfiguration.SchedulerFrequencyTypes.MultipleExecutionPerDay, schedule.SchedulerFrequencyType);
         }
+
+        [Fact]
+        public void ShellCommandForm_AsksForAProgram_ThenGivesTheFourValuesOnContinue()
+        {
+            var form = new Form_ShellCommand_Configuration();
+            var warnings = new List<string>();
+            Ui.WithDialogs(() => form.ShowDialog(), dialog =>
+            {
+                // Clicked after this handler returns, so the warning opens as a dialog of its own.
+                dialog.BeginInvoke((Action)(() =>
+                {
+                    Ui.Find<Button>(dialog, "cmdContinue").PerformClick();
+                    Ui.Find<TextBox>(dialog, "txtShellCommandOrProgramFilePath").Text = "/opt/checks/backup.sh";
+                    Ui.Find<TextBox>(dialog, "txtSuccessCriteria_FilterResponseText").Text = "done;ok";
+                    Ui.Find<TextBox>(dialog, "txtFailureCriteria_FilterResponseText").Text = "error";
+                    Ui.Find<CheckBox>(dialog, "chkSupress_Output_Window").Checked = true;
+                    Ui.Find<Button>(dialog, "cmdContinue").PerformClick();
+                }));
+            }, Ui.Answer(DialogResult.OK, warnings));
+
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            Assert.Equal(new[] { "Please enter the shell command or program file path to run!" }, warnings);
+            CJob_ExternalProgram_Configuration config = form.ExternalProgram_Configuration;
+            Assert.Equal(new object[] { "/opt/checks/backup.sh", "done;ok", "error", true },
+                         new object[] { config.ShellCommandOrProgramFilePath, config.SuccessCriteria_FilterResponseText, config.FailureCriteria_FilterResponseText, config.Supress_Output_Window });
+        }
     }
 }
