@@ -357,7 +357,7 @@ namespace PrilaTix
                         // Each job started in the same pass gets a delay one step longer than the
                         // one before (1, 2, 3 and so on), and LastExecutedAt records the planned
                         // start.
-                        _scheduledServiceInstance.Job.StartJob(++startDelay);
+                        _scheduledServiceInstance.Job.StartJob(++startDelay, false);
 
                         _scheduledServiceInstance.LastExecutedAt = System.DateTime.Now.AddSeconds(startDelay);
                         _scheduledServiceInstance.Count_TotalExecution++;
@@ -437,7 +437,7 @@ namespace PrilaTix
                             // configured time.
                             dateToday = new DateTime(timeToSchedule.Year, timeToSchedule.Month, timeToSchedule.Day, System.DateTime.Now.Hour, System.DateTime.Now.Minute, System.DateTime.Now.Second);
 
-                            if (timeToSchedule <= dateToday)
+                            if (timeToSchedule <= dateToday && timeToSchedule.Date <= System.DateTime.Now.Date)
                             {
                                 _scheduledServiceInstance.NextScheduledAt = dateToday;
                                 _scheduledServiceInstance.ServiceStatus = ScheduledServiceStatus.ScheduledAtNextInternal;
@@ -452,6 +452,7 @@ namespace PrilaTix
                                  )
                         {
                             timeToSchedule = _scheduledServiceInstance.SchedulerConfiguration.TimeToScheduleEvent;
+                            timeToSchedule = (timeToSchedule.Date < System.DateTime.Now.Date) ? System.DateTime.Now.Date + timeToSchedule.TimeOfDay : timeToSchedule;
                             _scheduledServiceInstance.NextScheduledAt = timeToSchedule;
 
                             if (timeToSchedule <= System.DateTime.Now) //fire job at this time instance?
