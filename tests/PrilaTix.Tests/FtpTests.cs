@@ -209,8 +209,9 @@ namespace PrilaTix.Tests
                     _job.JobExecutionError += (s, e) => _queue.Enqueue(e);
                     var _schedule = new CSchedulerConfiguration
                     {
-                        SchedulerFrequencyType = CSchedulerConfiguration.SchedulerFrequencyTypes.OneTimeExeuction,
-                        TimeToScheduleEvent = DateTime.Today
+                        SchedulerFrequencyType = CSchedulerConfiguration.SchedulerFrequencyTypes.MultipleExecutionPerDay,
+                        TimeToScheduleEvent = DateTime.Today,
+                        RepeatJobIntervalInMinutes = 1
                     };
                     Assert.True(_manager.Add(new CScheduledService
                     {
@@ -232,9 +233,11 @@ namespace PrilaTix.Tests
                 File.SetLastWriteTimeUtc(_a, _aTime);
                 File.Delete(Path.Combine(_ftp.Root, "b.txt"));
                 _ftp.Put("e.txt", "new");
-                // The job repeats every second; the second run after the change surely saw all of it.
+                // The next run is due once the last one is an interval back.
                 var _seen = _results.ToDictionary(r => r.Key, r => r.Value.Count);
-                Assert.True(Ui.WaitFor(() => _results.All(r => r.Value.Count >= _seen[r.Key] + 2)));
+                foreach (CScheduledService _srv in _manager.ScheduledServices.Values)
+                    _srv.LastExecutedAt = _srv.LastExecutedAt.AddMinutes(-1);
+                Assert.True(Ui.WaitFor(() => _results.All(r => r.Value.Count > _seen[r.Key])));
 
                 string _report = (string)_results[false].Last().resultData;
                 Assert.False(_results[false].Last().success);
