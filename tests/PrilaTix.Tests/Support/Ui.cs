@@ -100,6 +100,14 @@ namespace PrilaTix.Tests
         }
 
         /// <summary>
+        /// Clicks any control as the mouse would (raises its OnClick).
+        /// </summary>
+        public static void Click(Control _control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_control, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
         /// The first control of the given name and type below the parent.
         /// </summary>
         public static T Find<T>(Control _parent, string _name) where T : Control
