@@ -247,7 +247,7 @@ namespace PrilaTix.UserControls
                 }
             }
 
-            domainSummary.OrderBy(d => d.Key);
+            domainSummary = domainSummary.OrderBy(d => d.Key).ToDictionary(d => d.Key, d => d.Value);
             string keyText = node_DirectoryPath.Text.ToLowerInvariant();
             string itemText = "";
             int SiteLinks_DumpLimitedTo10 = 2;
@@ -585,7 +585,7 @@ namespace PrilaTix.UserControls
                         lvItem.SubItems.Add(LT.URI_Request_SentToServer ? LT.ChildLinksCount.ToString() : "?");
                         lvItem.SubItems.Add(LT.ContainsInvalidExpression ? "Yes" : "No");
                         lvItem.SubItems.Add(LT.URL);
-                        lvItem.SubItems.Add(LT.OriginalURL.Replace("about", ""));
+                        lvItem.SubItems.Add(System.Text.RegularExpressions.Regex.Replace(LT.OriginalURL, "^about:", ""));
 
                         // Red wins over the other colours: broken or ignored links show red,
                         // verified external links with OK show black, verified internal links with
@@ -648,7 +648,7 @@ namespace PrilaTix.UserControls
                         lvItem.SubItems.Add(sLink.Value.URI_Request_SentToServer ? sLink.Value.ChildLinksCount.ToString() : "?");
                         lvItem.SubItems.Add(sLink.Value.ContainsInvalidExpression ? "Yes" : "No");
                         lvItem.SubItems.Add(sLink.Value.URL);
-                        lvItem.SubItems.Add(sLink.Value.OriginalURL.Replace("about", ""));
+                        lvItem.SubItems.Add(System.Text.RegularExpressions.Regex.Replace(sLink.Value.OriginalURL, "^about:", ""));
 
                         // The same colour order as the folder list applies, so both list sources
                         // look alike.
@@ -897,9 +897,9 @@ namespace PrilaTix.UserControls
                     if (String.IsNullOrEmpty(LT.ParentsID)) continue;
                     if (monitorCounter >= MAX_ItemsToDisplayIn_LowerSection) break;
                     // Children are found by scanning every link whose ParentsID, with spaces
-                    // removed, contains "|" followed by the selected ID. The cost is therefore one
-                    // full pass over SiteLinks per request.
-                    if (LT.ParentsID.Replace(" ", "").Contains("|" + LinkIDs))
+                    // removed, holds the selected ID as a whole "|" entry. The cost is therefore
+                    // one full pass over SiteLinks per request.
+                    if ((LT.ParentsID.Replace(" ", "") + "|").Contains("|" + LinkIDs + "|"))
                     {
                         sb.AppendLine(LT.URL);
                         monitorCounter++;

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Net;
 using Xunit;
 
@@ -7,7 +6,8 @@ namespace PrilaTix.Tests
 {
     /// <summary>
     /// Publishing a sitemap: the ping to the search engines (their hosts reached through a
-    /// loopback stand-in set as the proxy) and the FTP upload Manage Site Map makes.
+    /// loopback stand-in set as the proxy). The FTP upload is tested through Manage Site Map
+    /// (DashboardTests).
     /// </summary>
     public class SiteMapPublishTests
     {
@@ -37,36 +37,6 @@ namespace PrilaTix.Tests
                 finally
                 {
                     WebRequest.DefaultWebProxy = proxy;
-                }
-            }
-        }
-
-        [Fact]
-        public void FtpUpload_RenamesExistingFileToBackupThenUploads()
-        {
-            using (var ftp = new LoopbackFtp())
-            {
-                ftp.Put("public_html/sitemap.xml", "old sitemap");
-                string local = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
-                File.WriteAllText(local, "<urlset>new</urlset>");
-                try
-                {
-                    // As Manage Site Map does: destination is the full remote file path, the
-                    // backup name is the remote name plus the date.
-                    string destination = ftp.Url("/public_html/sitemap.xml");
-                    string backup = "sitemap.xml_" + DateTime.Now.Year + DateTime.Now.Month + DateTime.Now.Day + ".bkp";
-                    Exception error;
-
-                    Assert.Equal(FtpStatusCode.FileActionOK, Util.FTPFileRename(destination, backup, LoopbackFtp.User, LoopbackFtp.Password, out error));
-                    Assert.Equal(FtpStatusCode.ClosingData, Util.FTPUpload(local, destination, LoopbackFtp.User, LoopbackFtp.Password, out error, 900000));
-
-                    Assert.Null(error);
-                    Assert.Equal("<urlset>new</urlset>", File.ReadAllText(Path.Combine(ftp.Root, "public_html/sitemap.xml")));
-                    Assert.Equal("old sitemap", File.ReadAllText(Path.Combine(ftp.Root, "public_html", backup)));
-                }
-                finally
-                {
-                    File.Delete(local);
                 }
             }
         }
