@@ -23,6 +23,7 @@ namespace PrilaTix
             // 
             // ucHTMLLookup_Configuration
             // 
+            this.ucHTMLLookup_Configuration.AutoSize = true;
             this.ucHTMLLookup_Configuration.BackColor = System.Drawing.Color.WhiteSmoke;
             this.ucHTMLLookup_Configuration.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.ucHTMLLookup_Configuration.Font = new System.Drawing.Font("Calibri", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -44,6 +45,7 @@ namespace PrilaTix
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoSize = true;
             this.BackColor = System.Drawing.Color.SkyBlue;
             this.ClientSize = new System.Drawing.Size(489, 488);
             this.ControlBox = false;

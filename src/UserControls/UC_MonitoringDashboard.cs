@@ -1094,7 +1094,8 @@ namespace PrilaTix.UserControls
 
         void Display_SystemTray_Notification_OnMonitorFailure(string _balloonTipText, string _balloonTipTitle = "SiteXposure: Monitoring Alert", ToolTipIcon _toolTipIcon = ToolTipIcon.Warning, int _popupTimeInSeconds = 8)
         {
-            // Tray alerts show only when enabled and the host form is minimized.
+            // Tray alerts show only when enabled and the host form is minimized or hidden in the
+            // tray (Mono reads a window minimized to the tray as Normal).
             if (!this.EnableSystemTrayNotification)
                 return;
 
@@ -1104,9 +1105,10 @@ namespace PrilaTix.UserControls
 
                 // If the host form is missing or not a Form_Dashboard, the exception is caught and
                 // no alert is shown.
-                if (_dashboard.WindowState == FormWindowState.Minimized)
+                if (_dashboard.WindowState == FormWindowState.Minimized || !_dashboard.Visible)
                 {
-                    _dashboard.Display_SystemTrayNotification(_balloonTipText, _balloonTipTitle, _toolTipIcon, _popupTimeInSeconds);
+                    // Alerts arrive on the job's timer thread; the balloon is made on the UI thread.
+                    _dashboard.Invoke((MethodInvoker)(() => _dashboard.Display_SystemTrayNotification(_balloonTipText, _balloonTipTitle, _toolTipIcon, _popupTimeInSeconds)));
                 }
             }
             catch (Exception exc)
