@@ -417,9 +417,9 @@ namespace PrilaTix
     {
       try
       {
-        // While the window is minimised the tray icon is the only way back to it, so it stays
-        // visible.
-        if (this.WindowState != FormWindowState.Minimized) //do not hide UI, if user has manually cleared balloontip message.
+        // While the window is minimised or hidden in the tray (Mono reads it as Normal) the tray
+        // icon is the only way back to it, so it stays visible.
+        if (this.WindowState != FormWindowState.Minimized && this.Visible) //do not hide UI, if user has manually cleared balloontip message.
           notifyIconMain.Visible = false;
       }
       catch (Exception ex)

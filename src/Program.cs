@@ -29,7 +29,11 @@ namespace PrilaTix
                 Util.ShowInputDialog("Please enter the URL of the site to scan, or the file path of a saved site profile:", "", out _site, true);
 
             if (File.Exists(_site))
-                new PersistentSiteMap().Load_FromFile(_site, ref AppDataStore.SS);
+            {
+                Exception _loadError = new PersistentSiteMap().Load_FromFile(_site, ref AppDataStore.SS);
+                if (_loadError != null)
+                    Util.ShowError("Load Site Profile: " + _site, _loadError);
+            }
             else if (_site.Length > 0)
             {
                 AppDataStore.SS.BuildSiteMap(_site, SSFeatures.ScanLimits_MaxLinkDepth, SSFeatures.ScanLimits_MaxLinksToCrawl, SSFeatures.ScanLimits_MaxInstanceOfSameURL);

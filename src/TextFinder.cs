@@ -25,7 +25,7 @@ namespace PrilaTix
         
         /// <summary>
         /// Both collections are rebuilt on each call, so an earlier search's results are dropped.
-        /// targetArray keeps the order in which words were found and is not sorted here.
+        /// targetArray is sorted into ascending order, as StartReverseScan does.
         /// </summary>
         public void StartSearch()
         {
@@ -34,6 +34,7 @@ namespace PrilaTix
             
             this.addElementsToSourceArray(this.SourceText);
             this.addElementsToTargetArray(this.TargetText);
+            targetArray.Sort();
         }
 
         public void StartReverseScan(ref Dictionary<int, string> _sourceArray_LastScan)

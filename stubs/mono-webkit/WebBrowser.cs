@@ -75,7 +75,9 @@ namespace Mono.WebKit
         public void Go(string url, LoadFlags flags)
         {
             Uri uri;
-            if (!Uri.TryCreate(url, UriKind.Absolute, out uri)) uri = new Uri(url == "" ? "about:blank" : "http://" + url);
+            // An address that is no URI even with http:// in front loads an error page under about: and the address.
+            if (!Uri.TryCreate(url, UriKind.Absolute, out uri) && !Uri.TryCreate(url == "" ? "about:blank" : "http://" + url, UriKind.Absolute, out uri))
+                uri = new Uri("about:" + url);
             if (index < 0 || (flags & LoadFlags.ReplaceHistory) == 0)
             {
                 index++;
@@ -86,12 +88,13 @@ namespace Mono.WebKit
             Open(history[index]);
         }
 
-        // about: pages load at once, inside the call; others are fetched on a worker and shown on the control's thread.
+        // about: pages load at once, inside the call (any but about:blank is an error page); others are fetched on a
+        // worker and shown on the control's thread.
         void Open(string url)
         {
             int id = ++load;
             LoadStarted?.Invoke(this, new LoadStartedEventArgs(url, ""));
-            if (url.StartsWith("about:")) { Show(id, url, ""); return; }
+            if (url.StartsWith("about:")) { Show(id, url, url == "about:blank" ? "" : ErrorPage(url, "The address is not valid.")); return; }
             ThreadPool.QueueUserWorkItem(_ =>
             {
                 string html;
@@ -109,9 +112,16 @@ namespace Mono.WebKit
                         url = response.ResponseUri.AbsoluteUri;
                     }
                 }
-                catch (System.Exception e) { html = WebUtility.HtmlEncode(e.Message); }
+                catch (System.Exception e) { html = ErrorPage(url, e.Message); }
                 context.Post(__ => Show(id, url, html), null);
             });
+        }
+
+        // The page a browser shows for an address it cannot load.
+        static string ErrorPage(string url, string error)
+        {
+            return "<html><head><title>Problem loading page</title></head><body><h1>Problem loading page</h1><p>"
+                + WebUtility.HtmlEncode(Uri.UnescapeDataString(url)) + "</p><p>" + WebUtility.HtmlEncode(error) + "</p></body></html>";
         }
 
         void Show(int id, string url, string html)

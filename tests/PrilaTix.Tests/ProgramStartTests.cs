@@ -67,6 +67,12 @@ namespace PrilaTix.Tests
             try
             {
                 App.Run(new[] { profile }, dashboard => Assert.Equal(scanned, Counts(dashboard)));
+
+                // A file that is not a profile: the failed load is shown, then the window opens.
+                File.WriteAllText(profile, "<notes><note>not a site profile</note></notes>");
+                var texts = new List<string>();
+                App.Run(new[] { profile }, dashboard => { }, Ui.Answer(DialogResult.OK, texts));
+                Assert.Contains("Load Site Profile: " + profile, texts.Single());
             }
             finally { File.Delete(profile); }
         }

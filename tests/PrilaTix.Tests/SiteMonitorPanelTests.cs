@@ -439,8 +439,13 @@ namespace PrilaTix.Tests
                 New(dashboard, "Monitoring_Ping", Input(badHost), Schedule(true));
                 CScheduledService ping = Service(dashboard, "Monitoring_Ping");
                 Assert.True(Ui.WaitFor(() => Count(dashboard, "Monitoring_Ping", "txtErrors") == "1"));
-                // The window is shown: no balloon.
+                // The window is shown: no balloon; one shown anyway hides the icon again once it closes.
                 Assert.Equal("", tray.BalloonTipText);
+                dashboard.Display_SystemTrayNotification("Shown", "Title");
+                Assert.True(tray.Visible);
+                CloseBalloon();
+                Assert.False(tray.Visible);
+                tray.BalloonTipText = "";
 
                 var texts = new List<string>();
                 Ui.WithDialogs(() => Minimise(dashboard), Ui.Answer(DialogResult.OK, texts));
@@ -452,7 +457,10 @@ namespace PrilaTix.Tests
                 Assert.Equal("Ping failed to " + badHost, tray.BalloonTipText);
                 // The balloon window belongs to the UI thread: one made on the job's timer thread
                 // leaves Mono's later network requests stalling.
-                Assert.False(Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "BalloonWindow").InvokeRequired);
+                Assert.False(Balloon().InvokeRequired);
+                // Once the balloon closes, the icon stays: it is the only way back to the hidden window.
+                CloseBalloon();
+                Assert.True(tray.Visible);
 
                 tray.BalloonTipText = "";
                 tray.ContextMenuStrip.Items["contextMenuItem_SystemTray_EnableNotifications"].PerformClick();
@@ -461,6 +469,18 @@ namespace PrilaTix.Tests
                 Ui.WaitFor(() => false, 500);
                 Assert.Equal("", tray.BalloonTipText);
             });
+        }
+
+        static Form Balloon()
+        {
+            return Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "BalloonWindow");
+        }
+
+        /// <summary>Closes the tray balloon as its timeout does, raising BalloonTipClosed.</summary>
+        static void CloseBalloon()
+        {
+            Form _balloon = Balloon();
+            _balloon.GetType().GetMethod("Close", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).Invoke(_balloon, null);
         }
     }
 }

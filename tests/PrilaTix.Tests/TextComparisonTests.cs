@@ -33,18 +33,20 @@ namespace PrilaTix.Tests
                 Assert.Equal(new[] { "the operations and", "and the their information and information systems and" },
                              Section(results, "=====Duplicate Phrase Found"));
 
-                // Start Match pairs word positions in the order found, so with the repeated words
-                // of the sample only the two-word phrase forms a run.
+                // Start Match: every word of the original occurs in the new text, so the initial
+                // scan is the whole original; the reverse scan splits the new text at "assets".
+                const string original = "and the information the operations and the their information and information systems and";
                 density.Value = 2;
                 Ui.Find<Button>(form, "cmdStartMatch").PerformClick();
-                Assert.Equal(new[] { "information systems" }, Section(results, "Match found in initial scan"));
-                Assert.Equal(new[] { "information systems" }, Section(results, "Match found in reverse scan"));
+                Assert.Equal(new[] { original }, Section(results, "Match found in initial scan"));
+                Assert.Equal(new[] { "the operations and", "and the their information and information systems and" },
+                             Section(results, "Match found in reverse scan"));
 
                 density.Value = 9;
                 Ui.Find<Button>(form, "cmdPatternMatch").PerformClick();
                 Assert.Empty(Section(results, "=====Duplicate Phrase Found"));
                 Ui.Find<Button>(form, "cmdStartMatch").PerformClick();
-                Assert.Empty(Section(results, "Match found in initial scan"));
+                Assert.Equal(new[] { original }, Section(results, "Match found in initial scan"));
                 Assert.Empty(Section(results, "Match found in reverse scan"));
             }
         }
