@@ -120,8 +120,8 @@ namespace Mono.WebKit
         // The page a browser shows for an address it cannot load.
         static string ErrorPage(string url, string error)
         {
-            return "<html><head><title>Problem loading page</title></head><body><h1>Problem loading page</h1><p>"
-                + WebUtility.HtmlEncode(Uri.UnescapeDataString(url)) + "</p><p>" + WebUtility.HtmlEncode(error) + "</p></body></html>";
+            return "<html><head><title>Problem loading page</title></head>\n<body>" + WebUtility.HtmlEncode(Uri.UnescapeDataString(url))
+                + ": " + WebUtility.HtmlEncode(error) + "</body></html>";
         }
 
         void Show(int id, string url, string html)
