@@ -215,9 +215,9 @@ namespace PrilaTix.Controls
                         Util.Assert((ctrParentForm.Text.Length > 0), ctrParentForm.GetType().ToString() + " is using the custom control box but title is not empty");    
                         
 
-                        // The left edge is the form width minus 84, which places the control
-                        // against the right side of the form.
-                        this.Left = ctrParentForm.Width - this.Width;
+                        // The left edge is the form's client width minus 84, which places the
+                        // control against the right side of the client area.
+                        this.Left = ctrParentForm.ClientSize.Width - this.Width;
                         ctrParentForm.FormBorderStyle = FormBorderStyle.FixedSingle;
                         ctrParentForm.Text = "";
                         // With an empty title and no control box, the form shows no caption bar,

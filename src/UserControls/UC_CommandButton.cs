@@ -103,15 +103,20 @@ namespace PrilaTix.UserControls
 
         /// <summary>
         /// The pressed image shows while the button is held, and MouseUp restores the start image.
+        /// Each resource read makes a new bitmap, so the replaced one is disposed.
         /// </summary>
         private void lblText_MouseDown(object sender, MouseEventArgs e)
         {
+            Image _replaced = this.BackgroundImage;
             this.BackgroundImage = global::PrilaTix.Properties.Resources.BtnOnPress;
+            _replaced.Dispose();
         }
 
         private void lblText_MouseUp(object sender, MouseEventArgs e)
         {
+            Image _replaced = this.BackgroundImage;
             this.BackgroundImage = global::PrilaTix.Properties.Resources.BtnOnStart;
+            _replaced.Dispose();
         }
 
         /// <summary>

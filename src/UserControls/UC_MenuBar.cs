@@ -121,6 +121,7 @@ namespace PrilaTix.UserControls
 				CPowerBrowser objUC = new CPowerBrowser();
 				objUC.ShowInTaskbar = false;
 				objUC.ShowDialog(this);
+				objUC.Dispose();
 			}
 			catch (Exception objException)
 			{

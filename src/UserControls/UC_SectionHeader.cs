@@ -150,14 +150,14 @@ namespace PrilaTix.UserControls
             set
             {
                 _headerStyle = value;
-                // H1 maps to X, H2 to SubHeader and h3 to Strong. Only h3 switches to the H2_H3
-                // background image, and H2 keeps the default one.
+                // H1 maps to X, H2 to SubHeader and h3 to Strong. H2 and h3 share the H2_H3
+                // background image, and H1 keeps the default one.
                 this.HeaderFontSize = _headerStyle == HeaderStyleEnum.H1 ? FontSize.X
                                     : _headerStyle == HeaderStyleEnum.H2 ? FontSize.SubHeader
                                     : _headerStyle == HeaderStyleEnum.h3 ? FontSize.Strong
                                     : FontSize.X;
 
-                this.BackgroundImage = _headerStyle == HeaderStyleEnum.h3 ? BGImage_H2_H3 : BGImage_Default;
+                this.BackgroundImage = _headerStyle == HeaderStyleEnum.H2 || _headerStyle == HeaderStyleEnum.h3 ? BGImage_H2_H3 : BGImage_Default;
             }
         }
 
