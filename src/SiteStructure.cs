@@ -1189,10 +1189,8 @@ namespace PrilaTix
         {
             try
             {
-                if (_siteMapURL.Length < 7
-                    || (_siteMapURL.Length > 7
-                        && _siteMapURL.Substring(0, 7).ToUpper() != "HTTP://"
-                        && _siteMapURL.Substring(0, 8).ToUpper() != "HTTPS://"))
+                if (!_siteMapURL.ToUpper().StartsWith("HTTP://")
+                    && !_siteMapURL.ToUpper().StartsWith("HTTPS://"))
                 {
                     _siteMapURL = "http://" + _siteMapURL;
                 }

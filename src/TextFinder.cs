@@ -66,7 +66,7 @@ namespace PrilaTix
             {
                 charAtPos = _newText.Substring(i, 1);
 
-                if (charAtPos == " " | charAtPos == "\n" | charAtPos == "\t" | charAtPos == Environment.NewLine)
+                if (charAtPos == " " | charAtPos == "\n" | charAtPos == "\t" | charAtPos == "\r" | charAtPos == Environment.NewLine)
                 {
                     if (aWord.Length == 0)
                     {
@@ -111,7 +111,7 @@ namespace PrilaTix
             {
                 charAtPos = _newText.Substring(i, 1);
 
-                if (charAtPos == " " | charAtPos == "\n" | charAtPos == "\t" | charAtPos == Environment.NewLine)
+                if (charAtPos == " " | charAtPos == "\n" | charAtPos == "\t" | charAtPos == "\r" | charAtPos == Environment.NewLine)
                 {
                     if (aWord.Length == 0)
                     {
@@ -156,7 +156,7 @@ namespace PrilaTix
             {
                 charAtPos = _newText.Substring(i, 1);
 
-                // Unlike the source split, '\r' also ends a word here.
+                // As in the source split, '\r' also ends a word here.
                 if (charAtPos == " " | charAtPos == "\n" | charAtPos == "\t" | charAtPos == "\r" | charAtPos == Environment.NewLine)
                 {
                     if (aWord.Length == 0)

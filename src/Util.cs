@@ -942,7 +942,7 @@ namespace PrilaTix
 
             try
             {
-                if (_theURL.Length < 7 || (_theURL.Length > 7 && !(_theURL.Substring(0, 7).ToUpper() == "HTTP://") && !(_theURL.Substring(0, 8).ToUpper() == "HTTPS://")))
+                if (!_theURL.ToUpper().StartsWith("HTTP://") && !_theURL.ToUpper().StartsWith("HTTPS://"))
                 {
                     _theURL = "http://" + _theURL;
                 }
@@ -1045,7 +1045,7 @@ namespace PrilaTix
 
             try
             {
-                if (_theURL.Length < 7 || (_theURL.Length > 7 && !(_theURL.Substring(0, 7).ToUpper() == "HTTP://") && !(_theURL.Substring(0, 8).ToUpper() == "HTTPS://")))
+                if (!_theURL.ToUpper().StartsWith("HTTP://") && !_theURL.ToUpper().StartsWith("HTTPS://"))
                 {
                     _theURL = "http://" + _theURL;
                 }
@@ -1120,7 +1120,7 @@ namespace PrilaTix
 
             try
             {
-                if (_theURL.Length < 7 || (_theURL.Length > 7 && !(_theURL.Substring(0, 7).ToUpper() == "HTTP://") && !(_theURL.Substring(0, 8).ToUpper() == "HTTPS://")))
+                if (!_theURL.ToUpper().StartsWith("HTTP://") && !_theURL.ToUpper().StartsWith("HTTPS://"))
                 {
                     _theURL = "http://" + _theURL;
                 }
@@ -1221,7 +1221,7 @@ namespace PrilaTix
 
             try
             {
-                if (_theURL.Length < 7 || (_theURL.Length > 7 && !(_theURL.Substring(0, 7).ToUpper() == "HTTP://") && !(_theURL.Substring(0, 8).ToUpper() == "HTTPS://")))
+                if (!_theURL.ToUpper().StartsWith("HTTP://") && !_theURL.ToUpper().StartsWith("HTTPS://"))
                 {
                     _theURL = "http://" + _theURL;
                 }
@@ -1491,7 +1491,7 @@ namespace PrilaTix
 
             try
             {
-                if (_theURL.Length < 7 || (_theURL.Length > 7 && !(_theURL.Substring(0, 7).ToUpper() == "HTTP://") && !(_theURL.Substring(0, 8).ToUpper() == "HTTPS://")))
+                if (!_theURL.ToUpper().StartsWith("HTTP://") && !_theURL.ToUpper().StartsWith("HTTPS://"))
                 {
                     _theURL = "http://" + _theURL;
                 }
@@ -1929,16 +1929,16 @@ namespace PrilaTix
 
                 foreach (string _searchFor in _wordsToSearchFor)
                 {
-                    // The ignoreRSideCase argument specifies whether to ignore case on right hand side expression
-                    // Hence true indicates igore case sensitvity on right hand side expression irrespective of main left hand side pattern text.
-                    _pattern = ignoreRSideCase ? _searchFor : _searchFor.ToLowerInvariant();
+                    // The ignoreRSideCase argument specifies whether to ignore case when matching
+                    // the search word (right hand side) against each line: true lowercases both.
+                    _pattern = ignoreRSideCase ? _searchFor.ToLowerInvariant() : _searchFor;
                     // '#' is removed from the pattern before matching, so "#tag" finds "tag".
                     _pattern = _pattern.Replace("#", "");
                     _firstRecord = false;
 
                     foreach (string _main in _textToSearchIn)
                     {
-                        if (_main.ToLowerInvariant().Contains(_pattern))
+                        if ((ignoreRSideCase ? _main.ToLowerInvariant() : _main).Contains(_pattern))
                         {
                             // Each search word's list is created on its first hit. A word listed
                             // twice would throw on Add, and the catch would end the whole search.

@@ -460,11 +460,9 @@ namespace PrilaTix.UserControls
 
                 foreach (string cc in Program.AppDataStore.SS.ExternalResources_MasterList.Keys)
                 {
-                    // Counter rises for every key scanned, including keys of another resource
-                    // type. The cap therefore limits keys examined, not rows shown. With a cap of
-                    // 500 and a master list whose first 500 keys are scripts, an image node lists
-                    // nothing.
-                    if (Counter >= MAX_ItemsToDisplayIn_UpperSection)
+                    // The cap limits rows shown; Counter counts keys scanned, of every type, for
+                    // the status text only.
+                    if (LinkProfile_lvLinkListMain.Items.Count >= MAX_ItemsToDisplayIn_UpperSection)
                         break;
                     Status = "Scanning item..." + Counter++.ToString() + "/ " + TargetCount;
                     Application.DoEvents();
@@ -617,10 +615,9 @@ namespace PrilaTix.UserControls
 
                 foreach (KeyValuePair<int, LinkTree> sLink in Program.AppDataStore.SS.SiteLinks)
                 {
-                    // The cap counts links scanned, not rows added. With a cap of 500 over 20000
-                    // site links, only broken links found among the first 500 in dictionary order
-                    // are listed.
-                    if (Counter >= MAX_ItemsToDisplayIn_UpperSection)
+                    // The cap limits rows added, not links scanned, so broken links found after
+                    // the first capped number of site links are listed too.
+                    if (LinkProfile_lvLinkListMain.Items.Count >= MAX_ItemsToDisplayIn_UpperSection)
                         break;
 
                     Status = "Scanning site links...[" + Counter++.ToString() + "/ " + TargetCount + "]";
@@ -823,10 +820,9 @@ namespace PrilaTix.UserControls
                     {
                         sb.AppendLine(Program.AppDataStore.SS.SiteLinks[tempInt].URL);
 
-                        // The URL is appended before the post-increment test, so a limit of 200
-                        // admits 201 lines. The counter reads 200 only after the 201st line has
-                        // been added.
-                        if (monitorCounter++ >= MAX_ItemsToDisplayIn_LowerSection)
+                        // The URL is appended before the pre-increment test, so a limit of 200
+                        // stops after the 200th line.
+                        if (++monitorCounter >= MAX_ItemsToDisplayIn_LowerSection)
                             break;
                     }
                 }

@@ -171,6 +171,15 @@ namespace PrilaTix.Tests
                     Assert.Equal(new[] { "/missing", "/sub/about-gone" }, column(7));
                     Assert.Equal(new[] { http.Url() }, shown());
 
+                    // The display cap counts rows shown, not links or resources scanned.
+                    var cap = App.Get<NumericUpDown>(dashboard, "nudMaxLinkToDisplay_UpperSection");
+                    cap.Value = 2;
+                    tree.SelectedNode = tree.Nodes[5];
+                    Assert.Equal(new[] { "127.0.0.3:" + port + "/i.png" }, column(0));
+                    tree.SelectedNode = tree.Nodes[2];
+                    Assert.Equal(new[] { http.Url("/missing"), http.Url("/sub/about-gone") }, column(6));
+                    cap.Value = 500;
+
                     tree.SelectedNode = tree.Nodes[0].Nodes[0];
                     Assert.Equal(42, list.Items.Count);
                     Assert.Equal(column(6).Select(u => new Uri(u).AbsolutePath), column(7));

@@ -30,6 +30,10 @@ namespace PrilaTix.Tests
                     Assert.Equal(new[] { "Google.com Submission Status : Success", "Bing.com Submission Status : Success" },
                                  status.Split(new[] { Environment.NewLine }, StringSplitOptions.None));
 
+                    // A scheme-less address of seven characters gets "http://" too.
+                    site.SubmitSiteMaptoSearchEngines("ab.c/sm", true, false);
+                    Assert.Contains("GET http://www.google.com/webmasters/tools/ping?sitemap=" + Uri.EscapeDataString("http://ab.c/sm"), http.Requests);
+
                     http.Fallback.Status = 500;
                     status = site.SubmitSiteMaptoSearchEngines("www.example.com/sitemap.xml", true, false);
                     Assert.Equal("Google.com Submission Status : Failed!", status);

@@ -112,10 +112,14 @@ namespace PrilaTix.Tests
         public void WebpageMonitor_CompletesOnExpectedText_AndAlertsOnMissingPage_FailureWord_SlowAnswer_ChosenAbusingWord()
         {
             var originalWords = DS.list_AbusingWords;
+            var proxy = System.Net.WebRequest.DefaultWebProxy;
             using (var http = new LoopbackHttp())
             {
                 try
                 {
+                    // Also the proxy, for a scheme-less address of seven characters ("ab.c/xy").
+                    System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy(http.Url());
+                    http.Add("/xy", "<html><body>Welcome</body></html>");
                     http.Add("/shop", "<html><body>Welcome to the shop</body></html>");
                     http.Add("/broken", "<html><body>Welcome. Fatal error in line 3</body></html>");
                     http.Add("/slow", "<html><body>Welcome, slowly</body></html>").DelayMs = 2300;
@@ -158,12 +162,17 @@ namespace PrilaTix.Tests
                     var broken = Schedule(monitor, new CJob_HTMLLookup(new CJob_HTMLLookup_Configuration { URL = http.Url("/broken"), FailureCriteria_Verify_ResponseText = "fatal error;exception" }), "broken");
                     var slow = Schedule(monitor, new CJob_HTMLLookup(slowConfig), "slow");
                     var abusive = Schedule(monitor, new CJob_HTMLLookup(rude), "rude");
-                    var all = new[] { shop, missing, broken, slow, abusive };
+                    var bare = Schedule(monitor, new CJob_HTMLLookup(new CJob_HTMLLookup_Configuration { URL = "ab.c/xy", SuccessCriteria_Verify_ResponseText = "welcome" }), "bare");
+                    var all = new[] { shop, missing, broken, slow, abusive, bare };
 
                     Assert.True(Ui.WaitFor(() => all.All(Reported), 25000), "every page check reports");
 
-                    Assert.Equal(1, Summary(shop).TotalCount_JobCompleted);
-                    Assert.Empty(Alerts(shop));
+                    foreach (var srv in new[] { shop, bare })
+                    {
+                        Assert.Equal(1, Summary(srv).TotalCount_JobCompleted);
+                        Assert.Empty(Alerts(srv));
+                    }
+                    Assert.Contains("GET http://ab.c/xy", http.Requests);
                     Assert.StartsWith("Web page request failed", Alerts(missing).Single().AlertDescriptionShort);
                     Assert.Contains("(unexepcted response)", Alerts(broken).Single().AlertDescriptionShort);
                     Assert.Contains("fatal error;", Alerts(broken).Single().AlertDescriptionFull);
@@ -180,6 +189,7 @@ namespace PrilaTix.Tests
                 }
                 finally
                 {
+                    System.Net.WebRequest.DefaultWebProxy = proxy;
                     DS.list_AbusingWords = originalWords;
                     CJob_HTMLLookup_Configuration.UpdateList_AbusingWords_Variations();
                 }

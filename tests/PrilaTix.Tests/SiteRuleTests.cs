@@ -45,6 +45,18 @@ namespace PrilaTix.Tests
         }
 
         [Fact]
+        public void ScriptKeywordMatch_IgnoresCaseOfWordAndLine_WhenAskedTo()
+        {
+            string[] lines = { "el.innerHTML=s;", "EVAL(s);" };
+            var words = new List<string> { ".innerHTML#=", "eval#(" };
+
+            var found = Util.PatternMatch(lines, words, true);
+            Assert.Equal(words, found.Keys.ToList());
+            Assert.Equal(new[] { lines[0] }, found[words[0]].ToArray());
+            Assert.Equal(new[] { ".innerHTML#=" }, Util.PatternMatch(lines, words, false).Keys.ToArray());
+        }
+
+        [Fact]
         public void OptionsRule_ReportsEnabledOptionsAndUnsafeMethodsAsSeparateIssues()
         {
             var issues = new List<Issue>();

@@ -34,6 +34,18 @@ namespace PrilaTix.Tests
         }
 
         [Fact]
+        public void StartMatchAndReverseScan_WindowsLineBreakEndsASourceWord()
+        {
+            var finder = new TextFinder("alpha beta\r\ngamma", "beta gamma");
+            finder.StartSearch();
+            Assert.Equal(new[] { "beta gamma" }, finder.trimShortDuplicatePhraseFromTargetArray(2).ToArray());
+
+            var reverse = new TextFinder("alpha beta\r\ngamma", "beta gamma\r\n");
+            reverse.StartReverseScan(ref finder.sourceArray);
+            Assert.Equal(new[] { "beta gamma" }, reverse.trimShortDuplicatePhraseFromTargetArray(2).ToArray());
+        }
+
+        [Fact]
         public void ReverseScan_SortsPositionsSoRunsFormInSourceOrder()
         {
             var first = new TextFinder("one two three four", "four three two");
