@@ -120,8 +120,12 @@ namespace PrilaTix
                         ExternalImage++;
                 }
 
-                // The four category counters below are not reset before this loop, so each refresh
-                // adds onto the previous totals while OPHints_Total is replaced.
+                /* Optimization Hints */
+                OPHints_Server = 0;
+                OPHints_Security = 0;
+                OPHints_Performance = 0;
+                OPHints_Others = 0;
+
                 OPHints_Total = _siteStructure.IssueTracker.Count();
                 foreach (Issue _issue in _siteStructure.IssueTracker)
                 {
@@ -154,7 +158,7 @@ namespace PrilaTix
             SiteDomain_UsedForCalculations = _siteStructure.SiteDomain;
         }
         /// <summary>
-        /// Rebuilds the per-category hint lists and fills the per-rule index. An issue whose
+        /// Rebuilds the per-category hint lists and the per-rule index. An issue whose
         /// category is not one of the four keys is left out of every list.
         /// </summary>
         void SplitNCapture_OptimizationHints_List(SiteStructure _siteStructure)
@@ -176,8 +180,7 @@ namespace PrilaTix
 
                 // add all rules to dictionary
                 Array arr_Rules = Enum.GetValues(typeof(Rule_ID));
-                // Add throws on a key already present, so a second call on the same instance fails
-                // here, after OptimizationHints has already been replaced with empty lists.
+                OptimizationHints_RuleNPageIndex = new Dictionary<Rule_ID, CRuleNPageIndex>();
                 foreach (Rule_ID r in arr_Rules)
                 {
                     OptimizationHints_RuleNPageIndex.Add(r, new CRuleNPageIndex());

@@ -758,7 +758,8 @@ namespace PrilaTix
                 // with this request.
                 _cookieContainer = this.CookieStore.cookieContainer;    // Attach all cookies in container
                 if (Util.GetHtmlContent(_link.URL, out _htmlContent, out _nvcContentHeaders, out error, _link.RefererURL,
-                    ref _cookieContainer, out _cookieCollection, this.WebRequestTimeOut, this.BuildCredential("", System.Net.AuthenticationSchemes.None))
+                    ref _cookieContainer, out _cookieCollection, this.WebRequestTimeOut,
+                    this.BuildCredential(_link.URL, !String.IsNullOrEmpty(this.BasicAuthentication_UserName) ? System.Net.AuthenticationSchemes.Basic : System.Net.AuthenticationSchemes.None))
                     != System.Net.HttpStatusCode.OK)
                 {
                     this.IndexingErrors.Add("URL request failed: " + _link.URL
@@ -941,9 +942,9 @@ namespace PrilaTix
                                         if (this.SiteLinks.ContainsKey(_existingLink))
                                         {
                                             // Parents are stored as a "|"-separated string; the
-                                            // contains check stops duplicates, though "|1" also
-                                            // matches "|12".
-                                            if (! this.SiteLinks[_existingLink].ParentsID.Contains("|"+ _parentLink.LinkID.ToString()))
+                                            // contains check, with a closing "|" so "|1|" does not
+                                            // match "|12|", stops duplicates.
+                                            if (! (this.SiteLinks[_existingLink].ParentsID + "|").Contains("|"+ _parentLink.LinkID.ToString() + "|"))
                                                 this.SiteLinks[_existingLink].ParentsID += "|" + _parentLink.LinkID.ToString();    // Add parent for future reference.
                                         }
 

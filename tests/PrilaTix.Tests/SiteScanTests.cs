@@ -87,6 +87,27 @@ namespace PrilaTix.Tests
                 Assert.Equal(site.IssueTracker.Count, stats.OPHints_Total);
                 Assert.Equal(site.IssueTracker.Count(i => i.MasterCategory == Issue_MasterCategory.Server_Security), stats.OPHints_Server);
                 Assert.Contains(0, stats.OptimizationHints_RuleNPageIndex[Rule_ID.Content_Generator_Version_Exposed].IssueList);
+
+                // A second refresh of the same statistics gives the same figures.
+                stats.RefreshProfile(site);
+                Assert.Equal(site.IssueTracker.Count(i => i.MasterCategory == Issue_MasterCategory.Server_Security), stats.OPHints_Server);
+                Assert.Equal(stats.OPHints_Server, stats.OptimizationHints[Issue_MasterCategory.Server_Security].Count);
+                Assert.Equal(new[] { 0 }, stats.OptimizationHints_RuleNPageIndex[Rule_ID.Content_Generator_Version_Exposed].IssueList);
+            }
+        }
+
+        [Fact]
+        public void BuildSiteMap_WithBasicAuthentication_LoadsTheProtectedPages()
+        {
+            using (var http = new LoopbackHttp())
+            {
+                http.Add("/", "<html><head><title>Home</title></head><body><a href=\"/p1\">One</a></body></html>").Credentials = "user:secret";
+                http.Add("/p1", "<html><head><title>One</title></head><body>one</body></html>").Credentials = "user:secret";
+                var site = new SiteStructure();
+                bool built = false;
+                Ui.WithDialogs(() => built = site.BuildSiteMap(http.Url(), 2, 100, _basicAuthenticationUserName: "user", _basicAuthenticationPassword: "secret"));
+                Assert.True(built);
+                Assert.Equal(new[] { "Home", "One" }, new[] { "/", "/p1" }.Select(p => Link(site, http.Url(p)).PageTitle));
             }
         }
 

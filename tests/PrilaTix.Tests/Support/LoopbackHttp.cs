@@ -23,6 +23,8 @@ namespace PrilaTix.Tests
             public string ContentType = "text/html";
             public Dictionary<string, string> Headers = new Dictionary<string, string>();
             public int DelayMs = 0;
+            /// <summary>"user:password" the page asks for by Basic authentication; null for none.</summary>
+            public string Credentials;
         }
 
         readonly TcpListener _listener;
@@ -96,6 +98,8 @@ namespace PrilaTix.Tests
                     Page _page;
                     if (!Pages.TryGetValue(_path, out _page)) _page = Fallback;
                     if (_page == null) _page = new Page { Status = 404, Body = "not found" };
+                    if (_page.Credentials != null && Array.IndexOf(_lines, "Authorization: Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_page.Credentials))) < 0)
+                        _page = new Page { Status = 401, Body = "unauthorized", Headers = { { "WWW-Authenticate", "Basic realm=\"site\"" } } };
                     if (_page.DelayMs > 0) Thread.Sleep(_page.DelayMs);
 
                     byte[] _bytes = Encoding.UTF8.GetBytes(_page.Body);
