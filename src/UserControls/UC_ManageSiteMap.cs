@@ -580,9 +580,7 @@ namespace PrilaTix.UserControls
                     return;
                 }
                 txtLocalFilePathforFTPUpload.Text = fileName;
-                // With no backslash, LastIndexOf gives -1 and the whole string becomes the upload
-                // name.
-                txtFTPUploadAs_FileName.Text = fileName.Substring(fileName.LastIndexOf("\\") + 1);
+                txtFTPUploadAs_FileName.Text = Path.GetFileName(fileName);
             }
             catch
             {
@@ -620,13 +618,10 @@ namespace PrilaTix.UserControls
                 string Destinationfile = "";
                 try
                 {
-                    // A location ending in "/" is treated as a folder, and the local file's name
-                    // (text after its last backslash) is added to it; otherwise the location
-                    // itself is the full remote file path.
+                    // A location ending in "/" is treated as a folder, and the upload-as name is
+                    // added to it; otherwise the location itself is the full remote file path.
                     if (txtFTPLocation_for_FileUpload.Text.EndsWith("/"))
-                        Destinationfile = txtFTPLocation_for_FileUpload.Text +
-                                          txtLocalFilePathforFTPUpload.Text.Substring(
-                                              txtLocalFilePathforFTPUpload.Text.LastIndexOf("\\") + 1);
+                        Destinationfile = txtFTPLocation_for_FileUpload.Text + txtFTPUploadAs_FileName.Text;
                     else
                         Destinationfile = txtFTPLocation_for_FileUpload.Text;
                 }

@@ -85,9 +85,9 @@ namespace PrilaTix.UserControls
         // equal MasterCategory_UserFriendly_Text exactly.
         String FilterCateogory = menuitem_cboFilterList.SelectedItem == null ? FilterCategory_ShowAll : menuitem_cboFilterList.Text;
         CRuleNPageIndex RuleNPageRef;
-        foreach (Rule_ID RuleId in SS.ReportingStatistics.OptimizationHints_RuleNPageIndex.Keys)
+        foreach (Rule_ID RuleId in Stats.OptimizationHints_RuleNPageIndex.Keys)
           {
-          RuleNPageRef = SS.ReportingStatistics.OptimizationHints_RuleNPageIndex[RuleId];
+          RuleNPageRef = Stats.OptimizationHints_RuleNPageIndex[RuleId];
 
           if (FilterCateogory != FilterCategory_ShowAll && RuleNPageRef.MasterCategory_UserFriendly_Text != FilterCateogory)
             continue;

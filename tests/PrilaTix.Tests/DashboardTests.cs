@@ -123,6 +123,11 @@ namespace PrilaTix.Tests
 
                     Ui.WithDialogs(() => Field<ToolStripMenuItem>(browser, "menuItem_exportDetails").PerformClick(), Ui.FileName(hints), Ui.Answer(DialogResult.OK));
                     Assert.Equal(ss.IssueTracker.Count + 2, File.ReadAllLines(hints).Length);
+
+                    // Statistics not yet made (as a scan leaves them until it ends) are built afresh for the list.
+                    ss.ReportingStatistics = new CReportingStatistics();
+                    Field<ToolStripComboBox>(browser, "menuitem_cboFilterList").SelectedItem = "Show All";
+                    Assert.Equal(ss.IssueTracker.Select(i => i.RuleId).Distinct().OrderBy(r => r), rules.Items.Cast<ListViewItem>().Select(r => (Rule_ID)r.Tag).OrderBy(r => r));
                 });
             }
             File.Delete(hints);
@@ -221,6 +226,13 @@ namespace PrilaTix.Tests
                     App.Get<TextBox>(dashboard, "txtFTPUserName").Text = LoopbackFtp.User;
                     App.Get<TextBox>(dashboard, "txtFTPPassword").Text = LoopbackFtp.Password;
                     upload();
+                    // Into a folder: the file goes up under the upload-as name, and an existing one of that name is kept as the backup.
+                    ftp.Put("public_html/custom.xml", "old custom");
+                    Ui.WithDialogs(() => Ui.Click(App.Get<Control>(dashboard, "cmdChooseFileToFTPUpload")), Ui.FileName(sitemap));
+                    Assert.Equal(Path.GetFileName(sitemap), App.Get<TextBox>(dashboard, "txtFTPUploadAs_FileName").Text);
+                    App.Get<TextBox>(dashboard, "txtFTPUploadAs_FileName").Text = "custom.xml";
+                    App.Get<TextBox>(dashboard, "txtFTPLocation_for_FileUpload").Text = ftp.Url("/public_html/");
+                    upload();
 
                     App.Get<TextBox>(dashboard, "txtSiteMapURL").Text = "www.example.com/sitemap.xml";
                     try
@@ -232,13 +244,17 @@ namespace PrilaTix.Tests
                     }
                     finally { WebRequest.DefaultWebProxy = proxy; }
 
-                    string backup = Path.GetFileName(Directory.GetFiles(Path.Combine(ftp.Root, "public_html"), "sitemap.xml_*.bkp").Single());
+                    Func<string, string> backupOf = name => Path.GetFileName(Directory.GetFiles(Path.Combine(ftp.Root, "public_html"), name + "_*.bkp").Single());
+                    string backup = backupOf("sitemap.xml"), customBackup = backupOf("custom.xml");
                     Assert.Equal(new[] { "Please enter a valid local file path to upload", "Please enter a valid FTP server name/IP address",
                                          "File has been uploaded on FTP Server and existing file renamed as '" + backup + "'",
+                                         "File has been uploaded on FTP Server and existing file renamed as '" + customBackup + "'",
                                          "Google.com Submission Status : Success" + Environment.NewLine + "Bing.com Submission Status : Success",
                                          "Google.com Submission Status : Failed!" + Environment.NewLine + "Bing.com Submission Status : Failed!" }, texts);
                     Assert.Equal("old sitemap", File.ReadAllText(Path.Combine(ftp.Root, "public_html", backup)));
                     Assert.Equal(File.ReadAllText(sitemap), File.ReadAllText(Path.Combine(ftp.Root, "public_html", "sitemap.xml")));
+                    Assert.Equal("old custom", File.ReadAllText(Path.Combine(ftp.Root, "public_html", customBackup)));
+                    Assert.Equal(File.ReadAllText(sitemap), File.ReadAllText(Path.Combine(ftp.Root, "public_html", "custom.xml")));
                 });
             }
             File.Delete(sitemap);
