@@ -849,10 +849,10 @@ namespace PrilaTix
                     issueFound = new Issue(
                         IssueTracker.Count + 1
                         , _linkID
-                        , Issue_MasterCategory.Generic_Issues
-                        , Issue_SubCategory.SEO_Improvement
-                        , Issue_Severity.Info
-                        , Issue_Status.OK
+                        , Issue_MasterCategory.DHTML_Security
+                        , Issue_SubCategory.Best_Practices
+                        , Issue_Severity.Alert
+                        , Issue_Status.Failed
                         , issueDesc
                         , false
                         , DateTime.Now
@@ -1080,6 +1080,10 @@ namespace PrilaTix
                     else if (ExtraInfoApplicationFoundValue.ToLower(CultureInfo.InvariantCulture).Contains("ntlm"))
                     {
                         issueDesc = "NTML is used for Authentication'; applications are generally advised not to use NTLM because NTLM does not support any recent cryptographic methods, such as AES or SHA-256";
+                    }
+                    else
+                    {
+                        issueDesc = "Server is using '" + ExtraInfoApplicationFoundValue + "' for Authentication'; Please ensure SSL is used for transport channel";
                     }
 
                     issueFound = new Issue(

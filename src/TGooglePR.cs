@@ -106,21 +106,23 @@ namespace PrilaTix
                 StringBuilder sb = new StringBuilder();
                 byte[] buf = new byte[8192];
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(_G_URL);
-                HttpWebResponse rResponse = (HttpWebResponse)request.GetResponse();
-                Stream resStream = rResponse.GetResponseStream();
-                string tempString = null;
-                int count = 0;
-                do
+                using (HttpWebResponse rResponse = (HttpWebResponse)request.GetResponse())
+                using (Stream resStream = rResponse.GetResponseStream())
                 {
-                    count = resStream.Read(buf, 0, buf.Length);
-                    if (count != 0)
+                    string tempString = null;
+                    int count = 0;
+                    do
                     {
-                        tempString = Encoding.ASCII.GetString(buf, 0, count);
-                        sb.Append(tempString);
+                        count = resStream.Read(buf, 0, buf.Length);
+                        if (count != 0)
+                        {
+                            tempString = Encoding.ASCII.GetString(buf, 0, count);
+                            sb.Append(tempString);
+                        }
                     }
+                    while (count > 0);
+                    return sb.ToString();
                 }
-                while (count > 0);
-                return sb.ToString();
             }
             catch (NotSupportedException)
             {

@@ -35,6 +35,9 @@ namespace PrilaTix
             set
             {
                 _OriginalDocumentSource = "";
+                _TAG_HTML_OuterHTML = _TAG_HTML_InnerHTML = _TAG_HTML_InnerText = "";
+                _TAG_BODY_OuterHTML = _TAG_BODY_InnerHTML = _TAG_BODY_InnerText = "";
+                _CookieCollection = null;
                 // Clearing the cache makes the next FindElementByIDOrName rebuild it from the new
                 // page instead of returning elements of the old one.
                 __ElementsWithIDorName = null;

@@ -29,7 +29,7 @@ namespace PrilaTix.Tests
 
         [Theory]
         [InlineData("Content-Type|text/html||Server|Apache/2.4", true, Issue_Severity.Alert)]
-        [InlineData("Server|Apache/2.4||X-Frame-Options|ALLOWALL", true, Issue_Severity.Info)]
+        [InlineData("Server|Apache/2.4||X-Frame-Options|ALLOWALL", true, Issue_Severity.Alert)]
         [InlineData("x-frame-options|DENY||server|nginx", true, null)]
         [InlineData("X-Frame-Options|sameorigin||X-Server-Id|7", false, null)]
         public void HeaderRules_ReadValuesFromFlattenedHeaders(string header, bool serverReported, Issue_Severity? frameSeverity)
