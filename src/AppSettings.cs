@@ -22,8 +22,8 @@ namespace PrilaTix
         {
             get
             {
-                // Unlike SiteProfiles this returns the stored value as is, which may be null, so
-                // Contains on FTPServers can throw.
+                // Unlike SiteProfiles this returns the stored value as is, which is null until
+                // the first FTP server is added.
                 return PrilaTix.Properties.Settings.Default.FTPServers;
             }
         }
@@ -86,7 +86,7 @@ namespace PrilaTix
             { return SiteProfiles.Contains(itemToFind); }
 
             if (_settingType == SettingType.FTPServers)
-            { return FTPServers.Contains(itemToFind); }
+            { return FTPServers != null && FTPServers.Contains(itemToFind); }
 
             return false;
         }

@@ -196,6 +196,7 @@ namespace PrilaTix
             try
             {
                 this.JobStatus = JobStatus.Working;
+                TotalErrorOccuredDuringExecution = 0;
                 String sDateTime = DateTime.Now.ToString();
                 ExecutionLog.AppendLine("Starting: " + sDateTime);
 
@@ -224,12 +225,15 @@ namespace PrilaTix
             }
             catch (ApplicationException appExp)
             {
-                // Both catch blocks report the same way. Each one counts the error and raises
+                // Both catch blocks report the same way. A throw can come before the completion
+                // event, so each one sets the status back to Idle, counts the error and raises
                 // JobExecutionError with the URI in the short message.
+                this.JobStatus = JobStatus.Idle;
                 OnJobExecutionError(new object(), new ActionResult() { success = false, exception = appExp, ServiceInstanceID = ServiceInstanceId, ShortErrorforNotification = "FTP download job failed :" + Environment.NewLine + this.ConnectionSettings.URI.ToString() });                
             }
             catch (Exception exp)
             {
+                this.JobStatus = JobStatus.Idle;
                 OnJobExecutionError(new object(), new ActionResult() { success = false, exception = exp, ServiceInstanceID = ServiceInstanceId, ShortErrorforNotification = "FTP download job failed :" + Environment.NewLine + this.ConnectionSettings.URI.ToString() });                
             }
         }
@@ -238,11 +242,11 @@ namespace PrilaTix
             try
             {
                 // Completion is signalled by the client event, not by the end of ExecuteJob, so
-                // the status goes back to Idle only here.
+                // the status goes back to Idle here, or in ExecuteJob's catch blocks when it throws.
                 this.JobStatus = JobStatus.Idle;
                 ExecutionLog.AppendLine("\t**********************" + Environment.NewLine);
                 // The run counts as successful only when no error was counted. The counter is
-                // reset only in StartJob, so errors carry over into later runs.
+                // reset at the start of each run, so errors do not carry over into later runs.
                 OnJobCompleted(new object(), new ActionResult() { success = this.TotalErrorOccuredDuringExecution > 0 ? false : true, ServiceInstanceID = ServiceInstanceId });
             }
             catch { }

@@ -291,17 +291,18 @@ namespace PrilaTix
                 // Compare base vs snapshot
                 Dictionary<string, CFSMonitoring_Base.FileMismatch_Details> comparisions = new Dictionary<string, CFSMonitoring_Base.FileMismatch_Details>();
                 result.exception = MetaData.Compare(ftpManager.FSMonitoring_Base, out comparisions);
-                // Success needs both no exception and no differences at all, even the ones whose
-                // notices are suppressed below.
+                // Success needs no exception and no differences; a run whose differences are all
+                // suppressed below is made a success there.
                 result.success = (result.exception == null && comparisions.Count <= 0);
 
                 // If no exception and we have content then cross check the base with current snaphsot
                 StringBuilder sb = new StringBuilder();
                 if (result.exception == null && comparisions.Count > 0)
                 {
-                    // When every baseline file shows up as a difference, the run is reported as a
-                    // failed listing rather than as per-file changes.
-                    if (comparisions.Count == MetaData.RootFolder.Files.Count)
+                    // When the new listing holds no file at all, every baseline file shows up as
+                    // missing, and the run is reported as a failed listing rather than as per-file
+                    // changes.
+                    if (ftpManager.FSMonitoring_Base.RootFolder.Files.Count == 0)
                     {
                         sb.AppendLine("Failed to download file list from server.");
                         result.ShortErrorforNotification = "Job execution error - failed to download file list from server: " + Environment.NewLine + Job_Configuration.MetaFilePath;
@@ -312,8 +313,7 @@ namespace PrilaTix
                         {
                             var item = comparisions[key];
                             // A suppressed new or missing file falls through to the attribute
-                            // check, but it still counts as a difference, so the run is reported
-                            // as an error with no detail line.
+                            // check, which it never matches, so it adds no detail line.
                             if (item.FileNotFoundIn_Base && !Job_Configuration.SupressNotificationOfNewFiles)
                             {
                                 sb.AppendLine("New file on server: " + item.newFile.URLText);
@@ -337,6 +337,8 @@ namespace PrilaTix
                             result.ShortErrorforNotification = "Job execution error - Meta file configuration does not match with the current file system on FTP server: " + Environment.NewLine + Job_Configuration.MetaFilePath;
                             result.DetailedErrorforNotification = sb;
                         }
+                        else
+                            result.success = true;
                     }
 
                     // Result data

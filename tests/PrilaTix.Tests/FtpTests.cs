@@ -95,6 +95,29 @@ namespace PrilaTix.Tests
             typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(RemoteList, new object[] { EventArgs.Empty });
         }
 
+        /// <summary>FTP Explorer's scheduled download of the server into the local pane's folder, run once today, files kept.</summary>
+        CScheduledService ScheduleDownload(string _server)
+        {
+            CScheduledService _service = null;
+            Ui.WithDialogs(() => _service = _explorer.ScheduleDownloadJob(), _form =>
+            {
+                Ui.Find<ComboBox>(_form, "cboServerPath").Text = _server;
+                Ui.Find<TextBox>(_form, "txtUserName").Text = LoopbackFtp.User;
+                Ui.Find<TextBox>(_form, "txtPassword").Text = LoopbackFtp.Password;
+                Ui.Find<Button>(_form, "cmdOK").PerformClick();
+            },
+            // The folder dialog opens on the local pane's folder.
+            _form => _form.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick(),
+            Ui.Answer(DialogResult.No),
+            _form =>
+            {
+                Ui.Find<RadioButton>(_form, "rdoOneTimeExecution").Checked = true;
+                Ui.Find<DateTimePicker>(_form, "dtpTimeToScheduleEvent").Value = DateTime.Today;
+                Ui.Find<Button>(_form, "cmdOK").PerformClick();
+            });
+            return _service;
+        }
+
         /// <summary>Options, Generate meta file, for the remote folder shown.</summary>
         string GenerateMetaFile(string _excludeFolders)
         {
@@ -248,6 +271,16 @@ namespace PrilaTix.Tests
                 Assert.False(_results[true].Last().success);
                 Assert.Equal(new[] { "Changes identified in file attributes: " + _ftp.Url("/a.txt"), "  (Size 5 >> 13)" },
                              _suppressed.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
+
+                // a.txt is put back: only the missing and the new file differ now.
+                File.WriteAllText(_a, "a.txt");
+                File.SetLastWriteTimeUtc(_a, _aTime);
+                _seen = _results.ToDictionary(r => r.Key, r => r.Value.Count);
+                foreach (CScheduledService _srv in _manager.ScheduledServices.Values)
+                    _srv.LastExecutedAt = _srv.LastExecutedAt.AddMinutes(-1);
+                Assert.True(Ui.WaitFor(() => _results.All(r => r.Value.Count > _seen[r.Key])));
+                Assert.False(_results[false].Last().success);
+                Assert.True(_results[true].Last().success, Util.N2S(_results[true].Last().resultData));
             }
             finally
             {
@@ -309,24 +342,7 @@ namespace PrilaTix.Tests
                 string _unreachable = "ftp://127.0.0.1:" + LoopbackHttp.FreePort() + "/";
                 foreach (string _server in new[] { _ftp.Url("/"), _unreachable })
                 {
-                    CScheduledService _service = null;
-                    Ui.WithDialogs(() => _service = _explorer.ScheduleDownloadJob(), _form =>
-                    {
-                        Ui.Find<ComboBox>(_form, "cboServerPath").Text = _server;
-                        Ui.Find<TextBox>(_form, "txtUserName").Text = LoopbackFtp.User;
-                        Ui.Find<TextBox>(_form, "txtPassword").Text = LoopbackFtp.Password;
-                        Ui.Find<Button>(_form, "cmdOK").PerformClick();
-                    },
-                    // The folder dialog opens on the local pane's folder.
-                    _form => _form.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick(),
-                    Ui.Answer(DialogResult.No),
-                    _form =>
-                    {
-                        Ui.Find<RadioButton>(_form, "rdoOneTimeExecution").Checked = true;
-                        Ui.Find<DateTimePicker>(_form, "dtpTimeToScheduleEvent").Value = DateTime.Today;
-                        Ui.Find<Button>(_form, "cmdOK").PerformClick();
-                    });
-
+                    CScheduledService _service = ScheduleDownload(_server);
                     Assert.Equal("FTP Download: " + _server, _service.ServiceDescription);
                     Assert.Equal(ScheduledServiceType.FTPDownload, _service.ServiceType);
                     _service.Job.JobCompleted += (s, e) => _completions[_server] = Tuple.Create(e.success, s.JobStatus);
@@ -342,6 +358,48 @@ namespace PrilaTix.Tests
             finally
             {
                 _manager.StopServiceMonitoring();
+            }
+        }
+
+        [Fact]
+        public void DownloadJob_OnItsOwnRepeatingTimer_SucceedsAgainAfterAFailedRun()
+        {
+            _ftp.Put("top.txt", "top");
+            CJob_FTPDownload _job = (CJob_FTPDownload)ScheduleDownload(_ftp.Url("/")).Job;
+            var _runs = new ConcurrentQueue<bool>();
+            _job.JobCompleted += (s, e) => _runs.Enqueue(e.success);
+            // The local folder is gone for the first run.
+            Directory.Delete(_local, true);
+            try
+            {
+                ((IJobImplementer)_job).StartJob(1);
+                Assert.True(Ui.WaitFor(() => _runs.Count > 0));
+                Assert.False(_runs.First());
+                Directory.CreateDirectory(_local);
+                Assert.True(Ui.WaitFor(() => _runs.Contains(true)));
+                Assert.Equal("top", File.ReadAllText(Path.Combine(_local, "top.txt")));
+            }
+            finally
+            {
+                _job.StopJob();
+            }
+        }
+
+        [Fact]
+        public void SavedServers_NoneStoredFindsNothing_ConnectedServerIsFound()
+        {
+            var _stored = PrilaTix.Properties.Settings.Default.FTPServers;
+            try
+            {
+                PrilaTix.Properties.Settings.Default.FTPServers = null;
+                Assert.False(AppSettings.Contains(AppSettings.SettingType.FTPServers, _ftp.Url("/"), false));
+                Ui.WithDialogs(() => Menu("menuItem_Connect"), Login());
+                Assert.True(AppSettings.Contains(AppSettings.SettingType.FTPServers, _ftp.Url("/"), false));
+            }
+            finally
+            {
+                PrilaTix.Properties.Settings.Default.FTPServers = _stored;
+                AppSettings.Save();
             }
         }
 
