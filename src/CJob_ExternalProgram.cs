@@ -218,14 +218,15 @@ namespace PrilaTix
 
         /// <summary>
         /// The interval is in seconds and is multiplied by 1000 before being passed to the timer;
-        /// values above about 2,147,483 seconds overflow Int32. Each call creates a new timer
-        /// without stopping one from an earlier call.
+        /// values above about 2,147,483 seconds overflow Int32. Each call stops the timer of an
+        /// earlier call and creates a new one.
         /// </summary>
         public void StartJob(Int32 _timerIntervalInSeconds, Boolean _autoRestartTimerForNextJob = true)
         {
             try
             {
                 this.TotalErrorOccuredDuringExecution = 0;
+                if (objTimerJob != null) this.objTimerJob.Stop();
                 objTimerJob = new CTimerJob();
                 objTimerJob.ExecutionTime += new System.EventHandler<System.Timers.ElapsedEventArgs>(this.OnTimerJob_ExecutionTime);
                 objTimerJob.Start(_timerIntervalInSeconds * 1000, _autoRestartTimerForNextJob);

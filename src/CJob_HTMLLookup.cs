@@ -100,12 +100,18 @@ namespace PrilaTix
                     HTMLLookup_Configuration.SuccessCriteria_Verify_StatusCode_Is_200.ToString(),//7
 
                     //Webname to monitor
-                    HTMLLookup_Configuration.URL//8
+                    HTMLLookup_Configuration.URL,//8
+
+                    //Website monitor failure criteria: word scans
+                    HTMLLookup_Configuration.FailureCriteria_ScanForAbusingWords.ToString(),//9
+
+                    HTMLLookup_Configuration.FailureCriteria_ScanForSpamWords.ToString()//10
                 };
             }
             set
             {
-                // JobData's setter expects the same nine-slot layout the getter produces; slot 0
+                // JobData's setter expects the same layout the getter produces (data saved without
+                // the word scans ends at slot 8); slot 0
                 // must equal this job's ToString() or the data is rejected, so lists built for
                 // another job type cannot be loaded here.
                 if (value[0].ToString() != this.ToString())
@@ -144,6 +150,12 @@ namespace PrilaTix
 
                 //Webname to monitor
                 HTMLLookup_Configuration.URL = (value[8].ToString());
+
+                if (value.Count > 10)
+                {
+                    HTMLLookup_Configuration.FailureCriteria_ScanForAbusingWords = Convert.ToBoolean(value[9]);
+                    HTMLLookup_Configuration.FailureCriteria_ScanForSpamWords = Convert.ToBoolean(value[10]);
+                }
             }
         }
 
@@ -464,14 +476,18 @@ namespace PrilaTix
         }
 
         /// <summary>
-        /// Every call creates a new timer job and resets the error count; the interval is given in
-        /// seconds and converted to milliseconds for the timer.
+        /// Every call stops the previous timer job, creates a new one and resets the error count;
+        /// the interval is given in seconds and converted to milliseconds for the timer.
         /// </summary>
         public void StartJob(int _timerIntervalInSeconds, bool _autoRestartTimerForNextJob = true)
         {
             try
             {
                 TotalErrorOccuredDuringExecution = 0;
+                if (objTimerJob != null)
+                {
+                    objTimerJob.Stop();
+                }
                 objTimerJob = new CTimerJob();
                 objTimerJob.ExecutionTime += new EventHandler<System.Timers.ElapsedEventArgs>(OnTimerJob_ExecutionTime);
                 objTimerJob.Start(_timerIntervalInSeconds * 1000, _autoRestartTimerForNextJob);

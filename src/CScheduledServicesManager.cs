@@ -103,9 +103,8 @@ namespace PrilaTix
                     ///Update new job with serialized data configured
                     item.Job.JobData = item.JobData;
 
-                    // ServiceID is already set from the saved data, so Add keeps it and does not
-                    // attach the completion and error handlers, which only happens when ServiceID
-                    // is zero.
+                    // ServiceID is already set from the saved data, so Add keeps it; the completion
+                    // and error handlers are attached all the same.
                     this.Add(item, _silentMode: true); //while reading data from config file, activate message would b redundant 
                 }
             }
@@ -138,18 +137,17 @@ namespace PrilaTix
             }
             #endregion
 
-            // New jobs get Count + 1 as their ID; after a removal this can match an existing key,
-            // and then Dictionary.Add throws ArgumentException.
+            // New jobs get one above the highest ID in use, so a removal leaves no ID to clash with.
             if (_scheduledService.ServiceID == 0)
             {
-                _scheduledService.ServiceID = this.ScheduledServices.Count + 1;
+                _scheduledService.ServiceID = (this.ScheduledServices.Count == 0) ? 1 : this.ScheduledServices.Keys.Max() + 1;
                 _scheduledService.Job.ServiceInstanceId = _scheduledService.ServiceID;
-
-                // Handlers are attached only here, for jobs that arrive without an ID.
-                _scheduledService.Job.JobCompleted += new EventHandler_JobActionNotification(JobCompleted);
-                _scheduledService.Job.JobExecutionError += new EventHandler_JobActionNotification(JobExecutionError);
-                _scheduledService.Job.JobFailedToStart += new EventHandler_JobActionNotification(JobFailedToStart);
             }
+
+            // Handlers are attached to every job, also to those restored with their saved ID.
+            _scheduledService.Job.JobCompleted += new EventHandler_JobActionNotification(JobCompleted);
+            _scheduledService.Job.JobExecutionError += new EventHandler_JobActionNotification(JobExecutionError);
+            _scheduledService.Job.JobFailedToStart += new EventHandler_JobActionNotification(JobFailedToStart);
             this.ScheduledServices.Add(_scheduledService.ServiceID, _scheduledService);
 
             if (!ServiceManagerJobStarted)

@@ -186,10 +186,11 @@ namespace PrilaTix
             //today shedule time
             _timeToScheduleEvent = new DateTime(System.DateTime.Now.Year, System.DateTime.Now.Month, System.DateTime.Now.Day, _timeToScheduleEvent.Hour, _timeToScheduleEvent.Minute, _timeToScheduleEvent.Second);
 
-            //check if the planned time for today has already passed
+            //check if the planned time for today has already passed: the next run is the first
+            //interval step after now, or the same time tomorrow when no interval is set
             if (_timeToScheduleEvent <= System.DateTime.Now)
             {
-                return _timeToScheduleEvent;
+                return (RepeatJobIntervalInMinutes > 0) ? _timeToScheduleEvent.AddMinutes((Math.Floor((System.DateTime.Now - _timeToScheduleEvent).TotalMinutes / RepeatJobIntervalInMinutes) + 1) * RepeatJobIntervalInMinutes) : _timeToScheduleEvent.AddDays(1);
             }
 
             //if todays shedule time has not passed yet

@@ -73,8 +73,9 @@ namespace PrilaTix
             // timer is not created.
             if (JobStatus != JobStatus.Idle)
                 return;
-            // Each Start makes a new timer. The earlier one is left to its own stop and dispose
-            // logic.
+            // Each Start makes a new timer. The earlier one is disposed, so it fires no more.
+            if (theTimer != null)
+                theTimer.Dispose();
             theTimer = new System.Timers.Timer(_timerInterval);
             theTimer.AutoReset = _autoRestartTimerForNextJob;
             AutoRestartTimerForNextJob = _autoRestartTimerForNextJob;

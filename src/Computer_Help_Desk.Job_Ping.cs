@@ -348,10 +348,12 @@ namespace PrilaTix
         {
             try
             {
-                // Restarting resets the error count; a new timer replaces any previous one without
-                // stopping it.
+                // Restarting resets the error count; a new timer replaces any previous one, which is
+                // stopped first.
                 TotalErrorOccuredDuringExecution = 0;
 
+                if (objTimerJob != null)
+                    objTimerJob.Stop();
                 objTimerJob = new CTimerJob();
                 objTimerJob.ExecutionTime += new EventHandler<System.Timers.ElapsedEventArgs>(this.OnTimerJob_ExecutionTime);
                 // Interval is given in seconds and converted to milliseconds, e.g. 60 becomes

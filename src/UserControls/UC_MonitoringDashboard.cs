@@ -939,7 +939,7 @@ namespace PrilaTix.UserControls
                 bool _pauseState_Monitoring_ServerFiles = Monitoring_ServerFiles.ScheduledServicesManager.ServiceManagerJobPaused;
 
                 // All five managers stay paused while imported services are added. The states
-                // saved just above are restored once every service has been added.
+                // saved just above are restored once the services are added, or one fails.
                 Monitoring_ExternalProgramExecution.ScheduledServicesManager.ServiceManagerJobPaused = true;
                 Monitoring_Ping.ScheduledServicesManager.ServiceManagerJobPaused = true;
                 Monitoring_HTTPLookup.ScheduledServicesManager.ServiceManagerJobPaused = true;
@@ -951,112 +951,117 @@ namespace PrilaTix.UserControls
                 CJob_ServerFiles_Monitoring Server_Nonstale;
                 Form_FTPConnectionSettings ftpForm;
                 DialogResult dlgRslt;
-                foreach (CScheduledServicesManager savedManager in staleData)//External Program Execution, FTP Download, Monitoring HTTP, Monitoring Ping, Monitoring Server Files
+                try
                 {
-                    foreach (CScheduledService savedService in savedManager.ScheduledServices_SerializationData)
+                    foreach (CScheduledServicesManager savedManager in staleData)//External Program Execution, FTP Download, Monitoring HTTP, Monitoring Ping, Monitoring Server Files
                     {
-                        // The limit is checked against the combined count of all five managers
-                        // before each add. Once it is exceeded, the rest of the saved services are
-                        // skipped, but the import still runs to the end.
-                        if (TotalMonitorsCount > SSFeatures.Max_MonitorCount_ForAllMonitors)
+                        foreach (CScheduledService savedService in savedManager.ScheduledServices_SerializationData)
                         {
-                            continue;
-                        }
-
-                        // The job class is chosen from the suffix of the first JobData entry,
-                        // compared in lower case. FTP download jobs are never re-created on
-                        // import.
-                        if (savedService.JobData[0].ToString().ToLowerInvariant().EndsWith("cjob_externalprogram"))
-                        {
-                            savedService.Job = new CJob_ExternalProgram();
-                        }
-                        else if (savedService.JobData[0].ToString().ToLowerInvariant().EndsWith("cjob_ping"))
-                        {
-                            savedService.Job = new CJob_Ping();
-                        }
-                        else if (savedService.JobData[0].ToString().ToLowerInvariant().EndsWith("cjob_ftpdownload"))
-                        {
-                            continue;
-                        }
-                        else if (savedService.JobData[0].ToString().ToLowerInvariant().EndsWith("cjob_htmllookup"))
-                        {
-                            savedService.Job = new CJob_HTMLLookup();
-                        }
-                        else if (savedService.JobData[0].ToString().ToLowerInvariant().EndsWith("cjob_serverfiles_monitoring"))
-                        {
-                            savedService.Job = new CJob_ServerFiles_Monitoring();
-                        }
-
-                        // JobData is handed to the new job object, which rebuilds its settings
-                        // from it. Status starts at Idle whatever it was when exported.
-                        savedService.Job.JobData = savedService.JobData;
-                        // The ID saved in the file is cleared before Add, so the exported
-                        // session's ID is not reused.
-                        savedService.ServiceID = 0;
-                        savedService.Job.JobStatus = JobStatus.Idle;
-
-                        // The stored schedule time has the form "ticks;kind", e.g.
-                        // "638000000000000000;Local". Empty parts are dropped before indexing.
-                        tosDt = savedService.SchedulerConfiguration.TimeToScheduleEvent_Serialized.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
-                        // Only "local" and "unspecified" (any case) map to their kinds; any other
-                        // text is read as Utc.
-                        dtK = tosDt[1].ToLowerInvariant() == "local" ? DateTimeKind.Local : tosDt[1].ToLowerInvariant() == "unspecified" ? DateTimeKind.Unspecified : DateTimeKind.Utc;
-                        savedService.SchedulerConfiguration.TimeToScheduleEvent = new DateTime(Convert.ToInt64(tosDt[0]), dtK);
-                        // Services are routed by the control name saved in the manager, not by
-                        // their position in the file. A manager whose name matches none of the
-                        // branches adds nothing.
-                        if (savedManager.MonitoringControlID == this.Monitoring_ExternalProgramExecution.Name)
-                        {
-                            this.Monitoring_ExternalProgramExecution.ScheduledServicesManager.Add(savedService, true);
-                        }
-                        else if (savedManager.MonitoringControlID == this.Monitoring_HTTPLookup.Name)
-                        {
-                            this.Monitoring_HTTPLookup.ScheduledServicesManager.Add(savedService, true);
-                        }
-                        else if (savedManager.MonitoringControlID == this.Monitoring_Ping.Name)
-                        {
-                            this.Monitoring_Ping.ScheduledServicesManager.Add(savedService, true);
-                        }
-                        else if (savedManager.MonitoringControlID == this.Monitoring_ServerFiles.Name)
-                        {
-                            //if password is not saved ask ftp connection details again
-                            Server_Nonstale = (CJob_ServerFiles_Monitoring)savedService.Job;
-                            // If the user cancels the connection dialog, this service is dropped
-                            // from the import without a message.
-                            if (Server_Nonstale.MetaData.ConnectionSettings.Password == "?")
+                            // The limit is checked against the combined count of all five managers
+                            // before each add. Once it is exceeded, the rest of the saved services are
+                            // skipped, but the import still runs to the end.
+                            if (TotalMonitorsCount > SSFeatures.Max_MonitorCount_ForAllMonitors)
                             {
-                                ftpForm = new Form_FTPConnectionSettings();
-                                ftpForm.ConnectionSettings = Server_Nonstale.MetaData.ConnectionSettings;
-                                ftpForm.ConnectionSettings.FTPServerPath = Server_Nonstale.MetaData.RootFolder.URLText;
+                                continue;
+                            }
 
-                                dlgRslt = ftpForm.ShowDialog();
+                            // The job class is chosen from the suffix of the first JobData entry,
+                            // compared in lower case. FTP download jobs are never re-created on
+                            // import.
+                            if (savedService.JobData[0].ToString().ToLowerInvariant().EndsWith("cjob_externalprogram"))
+                            {
+                                savedService.Job = new CJob_ExternalProgram();
+                            }
+                            else if (savedService.JobData[0].ToString().ToLowerInvariant().EndsWith("cjob_ping"))
+                            {
+                                savedService.Job = new CJob_Ping();
+                            }
+                            else if (savedService.JobData[0].ToString().ToLowerInvariant().EndsWith("cjob_ftpdownload"))
+                            {
+                                continue;
+                            }
+                            else if (savedService.JobData[0].ToString().ToLowerInvariant().EndsWith("cjob_htmllookup"))
+                            {
+                                savedService.Job = new CJob_HTMLLookup();
+                            }
+                            else if (savedService.JobData[0].ToString().ToLowerInvariant().EndsWith("cjob_serverfiles_monitoring"))
+                            {
+                                savedService.Job = new CJob_ServerFiles_Monitoring();
+                            }
 
-                                if (dlgRslt == DialogResult.OK)
+                            // JobData is handed to the new job object, which rebuilds its settings
+                            // from it. Status starts at Idle whatever it was when exported.
+                            savedService.Job.JobData = savedService.JobData;
+                            // The ID saved in the file is cleared before Add, so the exported
+                            // session's ID is not reused.
+                            savedService.ServiceID = 0;
+                            savedService.Job.JobStatus = JobStatus.Idle;
+
+                            // The stored schedule time has the form "ticks;kind", e.g.
+                            // "638000000000000000;Local". Empty parts are dropped before indexing.
+                            tosDt = savedService.SchedulerConfiguration.TimeToScheduleEvent_Serialized.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+                            // Only "local" and "unspecified" (any case) map to their kinds; any other
+                            // text is read as Utc.
+                            dtK = tosDt[1].ToLowerInvariant() == "local" ? DateTimeKind.Local : tosDt[1].ToLowerInvariant() == "unspecified" ? DateTimeKind.Unspecified : DateTimeKind.Utc;
+                            savedService.SchedulerConfiguration.TimeToScheduleEvent = new DateTime(Convert.ToInt64(tosDt[0]), dtK);
+                            // Services are routed by the control name saved in the manager, not by
+                            // their position in the file. A manager whose name matches none of the
+                            // branches adds nothing.
+                            if (savedManager.MonitoringControlID == this.Monitoring_ExternalProgramExecution.Name)
+                            {
+                                this.Monitoring_ExternalProgramExecution.ScheduledServicesManager.Add(savedService, true);
+                            }
+                            else if (savedManager.MonitoringControlID == this.Monitoring_HTTPLookup.Name)
+                            {
+                                this.Monitoring_HTTPLookup.ScheduledServicesManager.Add(savedService, true);
+                            }
+                            else if (savedManager.MonitoringControlID == this.Monitoring_Ping.Name)
+                            {
+                                this.Monitoring_Ping.ScheduledServicesManager.Add(savedService, true);
+                            }
+                            else if (savedManager.MonitoringControlID == this.Monitoring_ServerFiles.Name)
+                            {
+                                //if password is not saved ask ftp connection details again
+                                Server_Nonstale = (CJob_ServerFiles_Monitoring)savedService.Job;
+                                // If the user cancels the connection dialog, this service is dropped
+                                // from the import without a message.
+                                if (Server_Nonstale.MetaData.ConnectionSettings.Password == "?")
                                 {
-                                    Server_Nonstale.MetaData.ConnectionSettings = ftpForm.ConnectionSettings;
+                                    ftpForm = new Form_FTPConnectionSettings();
+                                    ftpForm.ConnectionSettings = Server_Nonstale.MetaData.ConnectionSettings;
+                                    ftpForm.ConnectionSettings.FTPServerPath = Server_Nonstale.MetaData.RootFolder.URLText;
 
-                                    //turn off keep alive for FTP session as we would be setting up a new session for background job.
-                                    //If FTP sessions are having KeepAlive as on then a new instance of FTP Client would be refused connection to FTP server.
-                                    Server_Nonstale.MetaData.ConnectionSettings.KeepAlive = false;
-                                    Server_Nonstale.MetaData.ConnectionSettings.KeepAliveIOOperations = false;
-                                    Server_Nonstale = null;
+                                    dlgRslt = ftpForm.ShowDialog();
+
+                                    if (dlgRslt == DialogResult.OK)
+                                    {
+                                        Server_Nonstale.MetaData.ConnectionSettings = ftpForm.ConnectionSettings;
+
+                                        //turn off keep alive for FTP session as we would be setting up a new session for background job.
+                                        //If FTP sessions are having KeepAlive as on then a new instance of FTP Client would be refused connection to FTP server.
+                                        Server_Nonstale.MetaData.ConnectionSettings.KeepAlive = false;
+                                        Server_Nonstale.MetaData.ConnectionSettings.KeepAliveIOOperations = false;
+                                        Server_Nonstale = null;
+                                        this.Monitoring_ServerFiles.ScheduledServicesManager.Add(savedService, true);
+                                    }
+                                }
+                                else
+                                {
                                     this.Monitoring_ServerFiles.ScheduledServicesManager.Add(savedService, true);
                                 }
-                            }
-                            else
-                            {
-                                this.Monitoring_ServerFiles.ScheduledServicesManager.Add(savedService, true);
                             }
                         }
                     }
                 }
-
-                //revert back to original state
-                Monitoring_ExternalProgramExecution.ScheduledServicesManager.ServiceManagerJobPaused = _pauseState_ServiceManager_ScheduledServicesManager;
-                Monitoring_Ping.ScheduledServicesManager.ServiceManagerJobPaused = _pauseState_Monitoring_Ping;
-                Monitoring_HTTPLookup.ScheduledServicesManager.ServiceManagerJobPaused = _pauseState_Monitoring_HTTPLookup;
-                Monitoring_FTPDownloads.ScheduledServicesManager.ServiceManagerJobPaused = _pauseState_Monitoring_FTPDownloads;
-                Monitoring_ServerFiles.ScheduledServicesManager.ServiceManagerJobPaused = _pauseState_Monitoring_ServerFiles;
+                finally
+                {
+                    //revert back to original state
+                    Monitoring_ExternalProgramExecution.ScheduledServicesManager.ServiceManagerJobPaused = _pauseState_ServiceManager_ScheduledServicesManager;
+                    Monitoring_Ping.ScheduledServicesManager.ServiceManagerJobPaused = _pauseState_Monitoring_Ping;
+                    Monitoring_HTTPLookup.ScheduledServicesManager.ServiceManagerJobPaused = _pauseState_Monitoring_HTTPLookup;
+                    Monitoring_FTPDownloads.ScheduledServicesManager.ServiceManagerJobPaused = _pauseState_Monitoring_FTPDownloads;
+                    Monitoring_ServerFiles.ScheduledServicesManager.ServiceManagerJobPaused = _pauseState_Monitoring_ServerFiles;
+                }
 
                 //reset UI state
                 Monitoring_ExternalProgramExecution.RefreshUIState();

@@ -248,7 +248,74 @@ namespace PrilaTix.Tests
             Assert.Equal(1, Summary(once).TotalCount_JobCompleted);
             Assert.Equal(0, held.Count_TotalExecution);
         }
-    
+
+
+        [Fact]
+        public void RestoredJobs_ReportTheirRuns_AndAJobAddedAfterARemovalGetsAFreeId()
+        {
+            // Saved jobs carry their IDs, as the manager's saved configuration holds them.
+            var monitor = Monitor("Custom Program Monitor");
+            var saved = new[] { "restored all good", "restored broken" }.Select((output, i) =>
+            {
+                var job = new CJob_ExternalProgram(new CJob_ExternalProgram_Configuration { ShellCommandOrProgramFilePath = Script(output), SuccessCriteria_FilterResponseText = "all good", FailureCriteria_FilterResponseText = "broken" }) { ServiceInstanceId = i + 1 };
+                return new CScheduledService { ServiceID = i + 1, ServiceDescriptionShort = output, SchedulerConfiguration = RunOnceNow(), ServiceStatus = ScheduledServiceStatus.Enabled, JobData = job.JobData };
+            }).ToList();
+            monitor.ScheduledServicesManager.ScheduledServices_SerializationData = saved;
+            monitor.ScheduledServicesManager.ScheduledServices_SerializationData_Set_XXX();
+
+            Assert.True(Ui.WaitFor(() => saved.All(Reported), 20000), "restored jobs report");
+            Assert.Equal(1, Summary(saved[0]).TotalCount_JobCompleted);
+            Assert.Equal(1, Summary(saved[1]).TotalCount_JobFailed);
+            Assert.Single(Alerts(saved[1]));
+
+            Assert.True(monitor.ScheduledServicesManager.Remove(1));
+            var added = ScheduleScript(monitor, "added all good");
+            Assert.True(Ui.WaitFor(() => Reported(added), 20000), "added job reports");
+            Assert.Equal(new[] { saved[1], added }, monitor.ScheduledServicesManager.ScheduledServices.Values.OrderBy(s => s.ServiceID));
+        }
+
+        [Fact]
+        public void JobsAndTimersStartedAgain_StopWhenAsked()
+        {
+            using (var http = new LoopbackHttp())
+            {
+                http.Add("/shop", "<html><body>Welcome to the shop</body></html>");
+                var jobs = new IJobImplementer[] { new CJob_Ping("127.0.0.1", 30, 128, true), new CJob_HTMLLookup(PageCheck(http.Url("/shop"))), new CJob_ExternalProgram(new CJob_ExternalProgram_Configuration { ShellCommandOrProgramFilePath = Script("all good") }) };
+                var runs = new int[jobs.Length + 1];
+                for (int i = 0; i < jobs.Length; i++)
+                {
+                    int n = i;
+                    jobs[i].JobCompleted += (job, e) => System.Threading.Interlocked.Increment(ref runs[n]);
+                    jobs[i].JobExecutionError += (job, e) => System.Threading.Interlocked.Increment(ref runs[n]);
+                }
+                var timer = new CTimerJob();
+                timer.ExecutionTime += (sender, e) => System.Threading.Interlocked.Increment(ref runs[jobs.Length]);
+
+                // Started, then started again with a longer interval: only that one applies.
+                foreach (var job in jobs)
+                {
+                    job.StartJob(1, true);
+                    job.StartJob(60, true);
+                }
+                timer.Start(1000);
+                timer.Start(60000);
+                Ui.WaitFor(() => false, 3500);
+                Assert.Equal(new int[runs.Length], runs);
+
+                // Started again with a short interval, then stopped.
+                foreach (var job in jobs) job.StartJob(1, true);
+                timer.Start(1000);
+                Assert.True(Ui.WaitFor(() => runs.All(r => r > 0), 15000), "each job and the timer run");
+
+                foreach (var job in jobs) job.StopJob();
+                timer.Stop();
+                // A run already under way may still end.
+                Ui.WaitFor(() => false, 1500);
+                int[] stopped = runs.ToArray();
+                Ui.WaitFor(() => false, 3000);
+                Assert.Equal(stopped, runs);
+            }
+        }
 
         [Fact]
         public void Reports_ListOneSummaryRowPerJob_AndOneAlertRowPerAlertOfTheChosenJob()

@@ -430,6 +430,42 @@ namespace PrilaTix.Tests
         }
 
         [Fact]
+        public void Import_KeepsTheWebpageWordScans_AndAFailedImportLeavesTheMonitorsRunning()
+        {
+            using (var http = new LoopbackHttp())
+            {
+                http.Add("/shop", "<html><body>Welcome to the shop</body></html>");
+                string export = TempPath(".xml"), unknownJob = TempPath(".xml");
+                var texts = new List<string>();
+                Run(dashboard =>
+                {
+                    New(dashboard, "Monitoring_HTTPLookup", settings =>
+                    {
+                        Ui.Find<TextBox>(settings, "txtURL").Text = http.Url("/shop");
+                        Ui.Find<CheckBox>(settings, "chkScanAbusingWords").Checked = true;
+                        Ui.Find<CheckBox>(settings, "chkScanSpamWords").Checked = true;
+                        Ui.Click(Ui.Find<UC_CommandButton>(settings, "cmdContinue"));
+                    }, Schedule());
+                    Ui.WithDialogs(() => Item(dashboard.MonitoringDashboard, "menuItem_ExportCurrentConfiguration").PerformClick(), Ui.FileName(export));
+                    ToolStripMenuItem import = Item(dashboard.MonitoringDashboard, "menuItem_ImportConfiguration");
+
+                    Ui.WithDialogs(() => import.PerformClick(), Ui.FileName(export), Ui.Answer(DialogResult.OK, texts));
+                    var imported = ((CJob_HTMLLookup)Tile(dashboard, "Monitoring_HTTPLookup").ScheduledServicesManager.ScheduledServices.Values.Last().Job).HTMLLookup_Configuration;
+                    Assert.Equal(http.Url("/shop"), imported.URL);
+                    Assert.True(imported.FailureCriteria_ScanForAbusingWords);
+                    Assert.True(imported.FailureCriteria_ScanForSpamWords);
+
+                    // A saved monitor of a kind the program does not know.
+                    File.WriteAllText(unknownJob, File.ReadAllText(export).Replace(">PrilaTix.CJob_HTMLLookup<", ">PrilaTix.CJob_Unknown<"));
+                    Ui.WithDialogs(() => import.PerformClick(), Ui.FileName(unknownJob), Ui.Answer(DialogResult.OK, texts));
+                    Assert.All(TileNames, t => Assert.False(Tile(dashboard, t).ScheduledServicesManager.ServiceManagerJobPaused));
+                });
+                Assert.Equal("Monitors configuration loaded successfully.", texts[0]);
+                Assert.Contains("MonitoringDashboard::Import_Job_Config_Data", texts[1]);
+            }
+        }
+
+        [Fact]
         public void FailingMonitor_WhileInTheTray_ShowsABalloon_OnlyWithNotificationsEnabled()
         {
             const string badHost = "no-such-host.invalid";

@@ -60,6 +60,23 @@ namespace PrilaTix.Tests
             Assert.Equal(due ? ScheduledServiceStatus.ScheduledAtNextInternal : ScheduledServiceStatus.Enabled, srv.ServiceStatus);
         }
 
+        // Midnight today has always passed: the next run lies ahead, a whole number of intervals
+        // from it, or tomorrow at midnight without an interval.
+        [Theory]
+        [InlineData(60)]
+        [InlineData(0)]
+        public void NextDayWiseSchedule_AfterTodaysTimeHasPassed_LiesAhead(int interval)
+        {
+            var schedule = new CSchedulerConfiguration { SchedulerFrequencyType = Frequency.MultipleExecutionPerDay, TimeToScheduleEvent = DateTime.Today, RepeatJobIntervalInMinutes = interval };
+            TimeSpan step = TimeSpan.FromMinutes(interval > 0 ? interval : 24 * 60);
+            DateTime now = DateTime.Now;
+
+            DateTime next = schedule.NextScheduleFor_DayWise_MultipleExecutionJob_XX();
+
+            Assert.True(next > now && next <= now + step, next + " after " + now);
+            Assert.Equal(0, (next - DateTime.Today).Ticks % step.Ticks);
+        }
+
         [Theory]
         [InlineData("<p>Welcome to the shop</p>", "welcome;SHOP", "", false, false, null, null)]
         [InlineData("<p>Welcome to the shop</p>", "welcome;cart;basket", "", false, false, "(exepcted response)", "not found into response text: cart;basket;")]
