@@ -148,6 +148,7 @@ namespace PrilaTix
                 else
                     clientProcess.WaitForExit();
                 sw.Stop();
+                clientProcess.Dispose();
 
                 objResult.requestExecutionTimeMS = sw.ElapsedMilliseconds;
 

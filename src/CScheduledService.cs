@@ -15,7 +15,7 @@ namespace PrilaTix
         public int Count_ExecutionSkipped = 0; //avoid running same job instance at realtime
         public int Count_TotalExecution = 0;
 
-        private Guid _uniqueId = Guid.Empty;
+        private Guid _uniqueId = Guid.NewGuid();
         private Int32 _serviceID = 0;
         private ScheduledServiceType _serviceType;
         private ScheduledServiceStatus _serviceStatus = ScheduledServiceStatus.Disabled;

@@ -29,12 +29,14 @@ namespace PrilaTix
         /// </summary>
         bool UserRequestedToStop = false;
         /// <summary>
-        /// This methods stops the timer, and prevents the next iteration of job execution
+        /// This methods stops the timer, and prevents the next iteration of job execution; the timer
+        /// is disposed, so an elapsed callback already running cannot turn it back on.
         /// </summary>
         public void Stop()
         {
             UserRequestedToStop = true;
             theTimer.Enabled = false;
+            theTimer.Dispose();
         }
         System.Timers.Timer theTimer;
         public event EventHandler<ElapsedEventArgs> ExecutionTime;
@@ -111,13 +113,15 @@ namespace PrilaTix
         /// <param name="e"></param>
         void Timer_Elapsed(object sender, ElapsedEventArgs e)
         {
+            // The timer that fired, which a later Start may already have replaced in theTimer.
+            System.Timers.Timer _timer = (System.Timers.Timer)sender;
             try
             {
                 try
                 {
                     // The timer is turned off before the job runs, so a long run cannot overlap
                     // with the next tick even when AutoReset is on.
-                    theTimer.Enabled = false;
+                    _timer.Enabled = false;
 
                     OnExecutionTime(this, e);
                     if (AutoRestartTimerForNextJob)
@@ -126,11 +130,11 @@ namespace PrilaTix
                         //even if auto-restart is enabled
                         //This would prevent the next iteration of the job to be executed
                         if (!UserRequestedToStop)
-                            theTimer.Enabled = true;
+                            _timer.Enabled = true;
                     }
 
                     // Keeps the timer reachable until the handler has finished.
-                    GC.KeepAlive(theTimer);
+                    GC.KeepAlive(_timer);
                 }
                 catch (Exception ex)
                 {
@@ -144,7 +148,7 @@ namespace PrilaTix
                 // called again to create a new one.
                 if (UserRequestedToStop || AutoRestartTimerForNextJob == false)
                 {
-                    theTimer.Dispose();
+                    _timer.Dispose();
                 }
             }
         }

@@ -292,22 +292,21 @@ namespace PrilaTix
                 reply = pingSender.Send(HostOrIPAddress, timeOut, buffer, options);
 
                 stopWatch.Stop();
+                pingSender.Dispose();
 
                 // Only IPStatus.Success counts as success; statuses such as TimedOut still return
-                // a reply and go to the error path.
+                // a reply and go to the error path. reply.Options is null when no reply came back,
+                // and the TTL is then left empty.
                 ret.success = (reply.Status == IPStatus.Success);
                 ret.resultData = "Status: " + reply.Status.ToString()
                           + "\tRoundtrip Time: " + reply.RoundtripTime.ToString()
-                          + "\tTTL: " + reply.Options.Ttl.ToString();
+                          + "\tTTL: " + reply.Options?.Ttl.ToString();
 
                 if (!ret.success)
                 {
-                    // reply.Options can be null when no reply came back; a NullReferenceException
-                    // here lands in the catch below, which reports a generic failure without the
-                    // status.
                     ret.DetailedErrorforNotification.AppendLine("Status: " + reply.Status.ToString()
                           + "\tRoundtrip Time: " + reply.RoundtripTime.ToString()
-                          + "\tTTL: " + reply.Options.Ttl.ToString());
+                          + "\tTTL: " + reply.Options?.Ttl.ToString());
                     ret.ShortErrorforNotification = "Ping failed to " + this.HostOrIPAddress
                         + Environment.NewLine + "Status: " + reply.Status.ToString();
                 }
@@ -445,6 +444,9 @@ namespace PrilaTix
         {
             try{
 
+            // The Ping that sent the request is done with once its reply is here.
+            ((Ping)sender).Dispose();
+
             ActionResult ret = new ActionResult();
             // The id is set early as well as in the trigger methods so that even the exception
             // path has it.
@@ -472,12 +474,15 @@ namespace PrilaTix
                 return;
             }
 
-            ret.success = true;
-            // Unlike ExecuteJob, the whole PingReply is stored rather than a formatted string, and
-            // no status check is done, so a timed-out reply is still reported as completed.
+            // As in ExecuteJob, only IPStatus.Success counts as success; unlike ExecuteJob, the
+            // whole PingReply is stored rather than a formatted string.
+            ret.success = (e.Reply.Status == IPStatus.Success);
             ret.resultData = e.Reply;
 
-            OnJobCompleted(this, ret);
+            if (ret.success)
+                OnJobCompleted(this, ret);
+            else
+                OnJobExecutionError(this, ret);
             }
             catch{}
         }

@@ -266,6 +266,7 @@ namespace PrilaTix.UserControls
                 {
                     _wordList = fe.SelectedWordsList;
                 }
+                fe.Dispose();
 
                 this.FindForm().TopMost = IsFormTopMost;
 
