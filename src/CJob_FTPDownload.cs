@@ -267,13 +267,14 @@ namespace PrilaTix
         #region Timer Job
         /// <summary>
         /// The interval is given in seconds and converted to milliseconds, so 60 becomes 60000.
-        /// Each call makes a new timer, and any earlier timer is not stopped here.
+        /// Each call stops the timer of an earlier call and makes a new one.
         /// </summary>
         public void StartJob(int _timerIntervalInSeconds, bool _autoRestartTimerForNextJob)
         {
             try
             {
                 TotalErrorOccuredDuringExecution = 0;
+                if (objTimerJob != null) objTimerJob.Stop();
                 objTimerJob = new CTimerJob();
 
                 objTimerJob.ExecutionTime +=new EventHandler<System.Timers.ElapsedEventArgs>(OnTimerJob_ExecutionTime);

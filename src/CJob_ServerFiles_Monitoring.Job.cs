@@ -436,13 +436,15 @@ namespace PrilaTix
         #endregion
         /// <summary>
         /// The interval is in seconds and is passed to the timer in milliseconds, e.g. 60 becomes
-        /// 60000. Each call makes a new timer job and resets the error count.
+        /// 60000. Each call stops the timer job of an earlier call, makes a new one and resets
+        /// the error count.
         /// </summary>
         public void StartJob(int _timerIntervalInSeconds,bool _autoRestartTimerForNextJob=true)
         {
             try
             {
                 TotalErrorOccuredDuringExecution = 0;
+                if (objTimerJob != null) objTimerJob.Stop();
                 objTimerJob = new CTimerJob();
                 objTimerJob.ExecutionTime += new EventHandler<ElapsedEventArgs>(OnTimerJob_ExecutionTime);
                 objTimerJob.Start(_timerIntervalInSeconds * 1000, _autoRestartTimerForNextJob,null);

@@ -290,7 +290,8 @@ namespace PrilaTix.Tests
             using (var http = new LoopbackHttp())
             {
                 http.Add("/shop", "<html><body>Welcome to the shop</body></html>");
-                var jobs = new IJobImplementer[] { new CJob_Ping("127.0.0.1", 30, 128, true), new CJob_HTMLLookup(PageCheck(http.Url("/shop"))), new CJob_ExternalProgram(new CJob_ExternalProgram_Configuration { ShellCommandOrProgramFilePath = Script("all good") }) };
+                var jobs = new IJobImplementer[] { new CJob_Ping("127.0.0.1", 30, 128, true), new CJob_HTMLLookup(PageCheck(http.Url("/shop"))), new CJob_ExternalProgram(new CJob_ExternalProgram_Configuration { ShellCommandOrProgramFilePath = Script("all good") }),
+                    new CJob_FTPDownload { ConnectionSettings = new FTP.FTPConnectionSettings { FTPServerPath = "ftp://127.0.0.1:1/" } }, new CJob_ServerFiles_Monitoring(new CJob_ServerFiles_Monitoring_Settings()) };
                 var runs = new int[jobs.Length + 1];
                 for (int i = 0; i < jobs.Length; i++)
                 {
