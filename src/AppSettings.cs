@@ -45,7 +45,7 @@ namespace PrilaTix
         {
             // Lower-casing by default makes stored entries case-insensitive; Contains must be
             // called with the same flag or lookups miss.
-            string itemToadd = _changeCaseToLower ? itemToAdd.ToLowerInvariant() : itemToAdd;
+            string itemToStore = _changeCaseToLower ? itemToAdd.ToLowerInvariant() : itemToAdd;
             try
             {
                 if (_settingType == SettingType.SiteProfile)
@@ -55,8 +55,8 @@ namespace PrilaTix
 
                     // Duplicates are skipped, so adding an existing entry still saves and returns
                     // true.
-                    if (!PrilaTix.Properties.Settings.Default.SiteProfiles.Contains(itemToadd))
-                        PrilaTix.Properties.Settings.Default.SiteProfiles.Add(itemToadd);
+                    if (!PrilaTix.Properties.Settings.Default.SiteProfiles.Contains(itemToStore))
+                        PrilaTix.Properties.Settings.Default.SiteProfiles.Add(itemToStore);
                 }
 
                 if (_settingType == SettingType.FTPServers)
@@ -64,8 +64,8 @@ namespace PrilaTix
                     if (PrilaTix.Properties.Settings.Default.FTPServers == null)
                         PrilaTix.Properties.Settings.Default.FTPServers = new StringCollection();
 
-                    if (!PrilaTix.Properties.Settings.Default.FTPServers.Contains(itemToadd))
-                        PrilaTix.Properties.Settings.Default.FTPServers.Add(itemToadd);
+                    if (!PrilaTix.Properties.Settings.Default.FTPServers.Contains(itemToStore))
+                        PrilaTix.Properties.Settings.Default.FTPServers.Add(itemToStore);
                 }
 
                 // Saves even when the setting type matched no branch; any failure, including a
