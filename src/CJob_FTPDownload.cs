@@ -190,15 +190,14 @@ namespace PrilaTix
 
         #endregion
 
-        #region FTPUploadCommands
+        #region FTPDownloadCommands
         void ExecuteJob()
         {
             try
             {
                 this.JobStatus = JobStatus.Working;
                 TotalErrorOccuredDuringExecution = 0;
-                String sDateTime = DateTime.Now.ToString();
-                ExecutionLog.AppendLine("Starting: " + sDateTime);
+                ExecutionLog.AppendLine("Starting: " + DateTime.Now.ToString());
 
                 // The listing starts from the configured URI, so the root is reset to it on every
                 // run.
