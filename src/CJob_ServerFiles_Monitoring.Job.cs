@@ -36,28 +36,28 @@ namespace PrilaTix
         {
             get
             {
-                CJob_CofigDataView_FileMonitoring JobConfigos = new CJob_CofigDataView_FileMonitoring();
+                CJob_CofigDataView_FileMonitoring jobConfigDataView = new CJob_CofigDataView_FileMonitoring();
                 // Any failure while copying is swallowed and the partly filled view is still
                 // returned, so a missing URI leaves FTPPath and the fields after it at their
                 // defaults.
                 try
                 {
-                    JobConfigos.JobInstanceID = ServiceInstanceId;
-                    JobConfigos.MetaFilePath = Job_Configuration.MetaFilePath;
-                    JobConfigos.SupressNotificationOfNewFiles = Job_Configuration.SupressNotificationOfNewFiles;
-                    JobConfigos.SupressNotiifcationOfMissingFiles = Job_Configuration.SupressNotiifcationOfMissingFiles;
+                    jobConfigDataView.JobInstanceID = ServiceInstanceId;
+                    jobConfigDataView.MetaFilePath = Job_Configuration.MetaFilePath;
+                    jobConfigDataView.SupressNotificationOfNewFiles = Job_Configuration.SupressNotificationOfNewFiles;
+                    jobConfigDataView.SupressNotiifcationOfMissingFiles = Job_Configuration.SupressNotiifcationOfMissingFiles;
                     
-                    JobConfigos.AnnonymousLogin = MetaData.ConnectionSettings.AnnonymousLogin;
-                    JobConfigos.FTPPath = MetaData.ConnectionSettings.URI.OriginalString;
-                    JobConfigos.PassiveMode = MetaData.ConnectionSettings.PassiveMode;
-                    JobConfigos.UserName = MetaData.ConnectionSettings.UserName;
+                    jobConfigDataView.AnnonymousLogin = MetaData.ConnectionSettings.AnnonymousLogin;
+                    jobConfigDataView.FTPPath = MetaData.ConnectionSettings.URI.OriginalString;
+                    jobConfigDataView.PassiveMode = MetaData.ConnectionSettings.PassiveMode;
+                    jobConfigDataView.UserName = MetaData.ConnectionSettings.UserName;
                     // Values of 1000 and up are taken as milliseconds and shown in seconds, e.g.
                     // 30000 shows as 30; smaller values pass through as they are.
-                    JobConfigos.RequestTimeout = (MetaData.ConnectionSettings.RequestTimeout >= 1000 ? MetaData.ConnectionSettings.RequestTimeout / 1000 : MetaData.ConnectionSettings.RequestTimeout);
+                    jobConfigDataView.RequestTimeout = (MetaData.ConnectionSettings.RequestTimeout >= 1000 ? MetaData.ConnectionSettings.RequestTimeout / 1000 : MetaData.ConnectionSettings.RequestTimeout);
                 }
                 catch { }
 
-                return JobConfigos;
+                return jobConfigDataView;
             }
             set { }
         }
@@ -126,10 +126,10 @@ namespace PrilaTix
 
                 CFSMonitoring_Base metaData = null;
                 // A load error, or a clean load with no data, shows a message and returns early.
-                Exception ex3 = CFSMonitoring_Base.LoadDataFromMetaFile(Job_Configuration.MetaFilePath, ref metaData);
-                if (ex3 != null)
+                Exception loadError = CFSMonitoring_Base.LoadDataFromMetaFile(Job_Configuration.MetaFilePath, ref metaData);
+                if (loadError != null)
                 {
-                    Util.ShowError("Load Job Configuration:: Server Files Monitoring", new Exception("Failed to load meta file : " + Job_Configuration.MetaFilePath + System.Environment.NewLine + "Error: " + ex3.Message));
+                    Util.ShowError("Load Job Configuration:: Server Files Monitoring", new Exception("Failed to load meta file : " + Job_Configuration.MetaFilePath + System.Environment.NewLine + "Error: " + loadError.Message));
                     return;
                 }
                 else if (metaData == null)
