@@ -81,7 +81,7 @@ namespace PrilaTix.FTP
         public bool SaveDataToLocalFile(string _defaultFileName = "")
         {
             CFSMonitoring_Base_SerealizationContents _metaInfo = new CFSMonitoring_Base_SerealizationContents();
-            XmlSerializer xsSubmit = null;
+            XmlSerializer serializer = null;
             TextWriter writer = null;
             try
             {
@@ -110,10 +110,10 @@ namespace PrilaTix.FTP
                 _metaInfo.FilesMetaData = this.RootFolder.Files;
                 _metaInfo.FoldersMetaData = this.RootFolder.SubFolders;
 
-                xsSubmit = new XmlSerializer(typeof(CFSMonitoring_Base_SerealizationContents));
+                serializer = new XmlSerializer(typeof(CFSMonitoring_Base_SerealizationContents));
                 // Passing false overwrites an existing file instead of appending to it.
                 writer = new StreamWriter(fName, false, System.Text.Encoding.UTF8);
-                xsSubmit.Serialize(writer, _metaInfo);
+                serializer.Serialize(writer, _metaInfo);
                 
                 return true;
 
@@ -130,7 +130,7 @@ namespace PrilaTix.FTP
             }
             finally
             {
-                xsSubmit = null;
+                serializer = null;
                 _metaInfo = null;
 
                 // The writer is null if the file name was empty or the StreamWriter could not be
@@ -244,28 +244,28 @@ namespace PrilaTix.FTP
                 // Only Files are compared; SubFolders are saved and loaded but never checked here.
                 // Each baseline file is matched against every new file, so the work grows with the
                 // product of the two counts.
-                foreach (FTPFileSystem _fileBase_latest in this.RootFolder.Files)
+                foreach (FTPFileSystem _baseFile in this.RootFolder.Files)
                 {
                     _foundFile = false;
-                    foreach (FTPFileSystem _filenew_latest in _newSnapshotToComapreWith.RootFolder.Files)
+                    foreach (FTPFileSystem _newFile in _newSnapshotToComapreWith.RootFolder.Files)
                     {
                         // Matching ignores case, so "/A.TXT" and "/a.txt" count as the same file.
                         // The dictionary key keeps the baseline's own spelling and is
                         // case-sensitive.
-                        if (_filenew_latest.URLText.ToLowerInvariant() ==
-                                _fileBase_latest.URLText.ToLowerInvariant())
+                        if (_newFile.URLText.ToLowerInvariant() ==
+                                _baseFile.URLText.ToLowerInvariant())
                         {
                             _foundFile = true;
                             _mismatchdetails = new FileMismatch_Details();
 
                             _mismatchdetails.FileAttributesMismatch_Date =
-                                _filenew_latest.ModifiedTime != _fileBase_latest.ModifiedTime;
+                                _newFile.ModifiedTime != _baseFile.ModifiedTime;
 
                             _mismatchdetails.FileAttributesMismatch_Size =
-                                _filenew_latest.Size != _fileBase_latest.Size;
+                                _newFile.Size != _baseFile.Size;
 
                             _mismatchdetails.FileAttributesMismatch_Permissions =
-                                _filenew_latest.Permissions != _fileBase_latest.Permissions;
+                                _newFile.Permissions != _baseFile.Permissions;
 
                             // A file whose date, size and permissions all agree gets no entry, so
                             // an empty dictionary means the snapshots match.
@@ -275,11 +275,11 @@ namespace PrilaTix.FTP
                             {
                                 // If the baseline has the same URL text twice, the first entry is
                                 // kept and later ones are dropped.
-                                if (!_mismatchFiles.ContainsKey(_fileBase_latest.URLText))
+                                if (!_mismatchFiles.ContainsKey(_baseFile.URLText))
                                 {
-                                    _mismatchdetails.baseFile = _fileBase_latest;
-                                    _mismatchdetails.newFile = _filenew_latest;
-                                    _mismatchFiles.Add(_fileBase_latest.URLText, _mismatchdetails);
+                                    _mismatchdetails.baseFile = _baseFile;
+                                    _mismatchdetails.newFile = _newFile;
+                                    _mismatchFiles.Add(_baseFile.URLText, _mismatchdetails);
                                 }
                             }
                             // Only the first case-insensitive match is used for each baseline
@@ -291,26 +291,26 @@ namespace PrilaTix.FTP
 
                     
                     // The key may already exist from a duplicate URL earlier in the baseline.
-                    if ((!_foundFile) && !_mismatchFiles.ContainsKey(_fileBase_latest.URLText))
+                    if ((!_foundFile) && !_mismatchFiles.ContainsKey(_baseFile.URLText))
                     {
-                        _mismatchFiles.Add(_fileBase_latest.URLText,
+                        _mismatchFiles.Add(_baseFile.URLText,
                             new FileMismatch_Details()
                             {
                                 FileNotFoundIn_NewSnapshot = true,
-                                baseFile = _fileBase_latest
+                                baseFile = _baseFile
                             });
                     }
                 }
 
                 // This second pass only reports files that are new. Files in both snapshots were
                 // already handled by the first pass.
-                foreach (FTPFileSystem _file_latest in _newSnapshotToComapreWith.RootFolder.Files)
+                foreach (FTPFileSystem _newFile in _newSnapshotToComapreWith.RootFolder.Files)
                 {
                     _foundFile = false;
-                    foreach (FTPFileSystem _fileBasline_latest in this.RootFolder.Files)
+                    foreach (FTPFileSystem _baseFile in this.RootFolder.Files)
                     {
-                        if (_file_latest.URLText.ToLowerInvariant() ==
-                                _fileBasline_latest.URLText.ToLowerInvariant())
+                        if (_newFile.URLText.ToLowerInvariant() ==
+                                _baseFile.URLText.ToLowerInvariant())
                         {
                             _foundFile = true;
                             break;
@@ -319,13 +319,13 @@ namespace PrilaTix.FTP
                     }
 
                     // The key may already exist from a duplicate URL earlier in the new snapshot.
-                    if ((!_foundFile) && !_mismatchFiles.ContainsKey(_file_latest.URLText))
+                    if ((!_foundFile) && !_mismatchFiles.ContainsKey(_newFile.URLText))
                     {
-                        _mismatchFiles.Add(_file_latest.URLText,
+                        _mismatchFiles.Add(_newFile.URLText,
                             new FileMismatch_Details()
                             {
                                 FileNotFoundIn_Base = true,
-                                newFile = _file_latest
+                                newFile = _newFile
                             });
                     }
                 }
