@@ -34,7 +34,7 @@ namespace PrilaTix.FTP
                 Protocol = this.Protocol,
                 RequestTimeout = this.RequestTimeout,
                 RequestTimeout_ReadWrite = this.RequestTimeout_ReadWrite,
-                Credential = (NetworkCredential)this.Credential,
+                Credential = this.Credential,
                 EnableSSL = this.EnableSSL,
                 RootURI = this.RootURI
             };
