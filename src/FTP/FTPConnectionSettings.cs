@@ -150,8 +150,8 @@ namespace PrilaTix.FTP
         /// Times are in milliseconds: 30000 is 30 seconds per request, 1200000 is 20 minutes for
         /// reads and writes.
         /// </summary>
-        public int RequestTimeout = 30000;
-        public int RequestTimeout_ReadWrite = 1200000;
+        public int RequestTimeout = Util.WebRequest_OptimalTimeout;
+        public int RequestTimeout_ReadWrite = Util.WebRequest_MaxTimeout;
         public bool EnableSSL = false;//Default to false for Backward Compatibility.
         private Uri _rootURI;
 
