@@ -140,7 +140,7 @@ namespace PrilaTix.FTP
         /// Replaces all top-level nodes with one per key; the key becomes the node's name and Tag,
         /// the value's Name its text. A failure sets LastError and returns false.
         /// </summary>
-        private bool Refresh_Root_XX(Dictionary<string, IDirectory> _directoryList, string _parentFolderPath = "")
+        private bool Refresh_Root(Dictionary<string, IDirectory> _directoryList, string _parentFolderPath = "")
         {
             LastError = null;
             try
@@ -153,11 +153,11 @@ namespace PrilaTix.FTP
                 fileListView.Columns.Clear();
                 fileListView.View = View.LargeIcon;
 
-                IDirectory dx = null;
-                foreach (string cd1 in _directoryList.Keys)
+                IDirectory directory = null;
+                foreach (string key in _directoryList.Keys)
                 {
-                    _directoryList.TryGetValue(cd1, out dx);
-                    dirTree.Nodes.Add(cd1, dx.Name, UC_DirectoryList.ImageIndex_FolderDefault).Tag = cd1;
+                    _directoryList.TryGetValue(key, out directory);
+                    dirTree.Nodes.Add(key, directory.Name, UC_DirectoryList.ImageIndex_FolderDefault).Tag = key;
                 }
 
                 OnRefreshComplete(this, new EventArgs());
@@ -178,7 +178,7 @@ namespace PrilaTix.FTP
         /// <summary>
         /// Replaces the children of the given node only, and does not raise RefreshComplete.
         /// </summary>
-        private bool Refresh_Childs_XX(Dictionary<string, IDirectory> _directoryList, TreeNode _parentNode, bool _expandNode = true, string _parentFolderPath = "")
+        private bool Refresh_Children(Dictionary<string, IDirectory> _directoryList, TreeNode _parentNode, bool _expandNode = true, string _parentFolderPath = "")
         {
             LastError = null;
             try
@@ -191,11 +191,11 @@ namespace PrilaTix.FTP
                 this.dirTree.BeginUpdate();
                 _parentNode.Nodes.Clear();
 
-                IDirectory dx = null;
-                foreach (string cd1 in _directoryList.Keys)
+                IDirectory directory = null;
+                foreach (string key in _directoryList.Keys)
                 {
-                    _directoryList.TryGetValue(cd1, out dx);
-                    _parentNode.Nodes.Add(cd1, dx.Name, UC_DirectoryList.ImageIndex_FolderDefault).Tag = cd1;
+                    _directoryList.TryGetValue(key, out directory);
+                    _parentNode.Nodes.Add(key, directory.Name, UC_DirectoryList.ImageIndex_FolderDefault).Tag = key;
                 }
                 if (_expandNode)
                 {
@@ -221,12 +221,12 @@ namespace PrilaTix.FTP
         public bool Get_LocalContents(string _localFilePath)
         {
             LastError = null;
-            string[] fss;
+            string[] paths;
             try
             {
                 // Folders are read before anything is cleared, so a bad path leaves the tree, the
                 // list and ParentFolderPath as they were.
-                fss = Directory.GetDirectories(_localFilePath, "*.*", System.IO.SearchOption.TopDirectoryOnly);
+                paths = Directory.GetDirectories(_localFilePath, "*.*", System.IO.SearchOption.TopDirectoryOnly);
                 ParentFolderPath = _localFilePath;
 
                 dirTree.BeginUpdate();
@@ -236,13 +236,13 @@ namespace PrilaTix.FTP
                 fileListView.Items.Clear();
                 fileListView.Columns.Clear();
 
-                foreach (string df in fss)
+                foreach (string folder in paths)
                 {
                     // Nodes here are labelled with the full path, while the Refresh methods label
                     // them with the directory's Name.
-                    TreeNode cd = dirTree.Nodes.Add(df);
-                    cd.ImageIndex = UC_DirectoryList.ImageIndex_FolderDefault;
-                    cd.Tag = df;
+                    TreeNode folderNode = dirTree.Nodes.Add(folder);
+                    folderNode.ImageIndex = UC_DirectoryList.ImageIndex_FolderDefault;
+                    folderNode.Tag = folder;
                 }
 
                 // With the file pane collapsed, no files are listed and no node is selected, but
@@ -264,46 +264,46 @@ namespace PrilaTix.FTP
                     fileListView.Columns.Add("Attributes", 100, HorizontalAlignment.Left);
                 }
 
-                fss = Directory.GetFiles(_localFilePath, "*.*", System.IO.SearchOption.TopDirectoryOnly);
-                foreach (string sfx in fss)
+                paths = Directory.GetFiles(_localFilePath, "*.*", System.IO.SearchOption.TopDirectoryOnly);
+                foreach (string file in paths)
                 {
                     // A file that cannot be read is skipped alone; the method still returns true,
                     // with LastError holding the last such failure.
                     try
                     {
-                        FileInfo fsx = new FileInfo(sfx);
+                        FileInfo fileInfo = new FileInfo(file);
                         if (HideSystemFiles)
                         {
                             // Attribute flags print as names joined by commas, so a file marked
                             // Hidden or System matches either check and is left out.
-                            if (fsx.Attributes.ToString().ToLowerInvariant().Contains("system") || fsx.Attributes.ToString().ToLowerInvariant().Contains("hidden"))
+                            if (fileInfo.Attributes.ToString().ToLowerInvariant().Contains("system") || fileInfo.Attributes.ToString().ToLowerInvariant().Contains("hidden"))
                                 continue;
                         }
 
-                        ListViewItem cx = new ListViewItem(fsx.Name);
-                        cx.Tag = fsx.FullName;
+                        ListViewItem item = new ListViewItem(fileInfo.Name);
+                        item.Tag = fileInfo.FullName;
 
                         // Sizes use integer division and round down, so 1,572,864 bytes shows as
                         // "1 MB" and 1,536 bytes as "1 KB".
-                        if (fsx.Length >= (1024 * 1024))
+                        if (fileInfo.Length >= (1024 * 1024))
                         {
-                            cx.SubItems.Add((fsx.Length / (1024 * 1024)).ToString() + " MB");
+                            item.SubItems.Add((fileInfo.Length / (1024 * 1024)).ToString() + " MB");
                         }
-                        else if (fsx.Length >= 1024)
+                        else if (fileInfo.Length >= 1024)
                         {
-                            cx.SubItems.Add((fsx.Length / 1024).ToString() + " KB");
+                            item.SubItems.Add((fileInfo.Length / 1024).ToString() + " KB");
                         }
                         else
                         {
-                            cx.SubItems.Add((fsx.Length).ToString() + " bytes");
+                            item.SubItems.Add((fileInfo.Length).ToString() + " bytes");
                         }
                         // Day-month-year with no zero padding, so day 5 of month 3 starts "5-3-".
-                        cx.SubItems.Add(fsx.LastWriteTime.Day.ToString() + "-" + fsx.LastWriteTime.Month.ToString() + "-" + fsx.LastWriteTime.Year.ToString());
+                        item.SubItems.Add(fileInfo.LastWriteTime.Day.ToString() + "-" + fileInfo.LastWriteTime.Month.ToString() + "-" + fileInfo.LastWriteTime.Year.ToString());
                         if (!_hideSystemFiles)
                         {
-                            cx.SubItems.Add(fsx.Attributes.ToString());
+                            item.SubItems.Add(fileInfo.Attributes.ToString());
                         }
-                        fileListView.Items.Add(cx);
+                        fileListView.Items.Add(item);
                     }
                     catch (Exception ex)
                     {
@@ -362,10 +362,10 @@ namespace PrilaTix.FTP
             try
             {
                 LastError = null;
-                TreeNode hu1 = this.dirTree.SelectedNode;
-                if (hu1 != null)
+                TreeNode selectedNode = this.dirTree.SelectedNode;
+                if (selectedNode != null)
                 {
-                    OnNodeSelectedToProcess(this, new TreeViewEventArgs(hu1, _modeOfAction));
+                    OnNodeSelectedToProcess(this, new TreeViewEventArgs(selectedNode, _modeOfAction));
                 }
             }
             catch (Exception ex)
@@ -413,21 +413,21 @@ namespace PrilaTix.FTP
 
                 // The path is built from the item's text, not its Tag; a backslash is added only
                 // when the folder path lacks one.
-                string jx1 = Util.N2S(ParentFolderPath);
-                if (jx1.Length == 0) return;
-                if (jx1.EndsWith("\\"))
+                string filePath = Util.N2S(ParentFolderPath);
+                if (filePath.Length == 0) return;
+                if (filePath.EndsWith("\\"))
                 {
-                    jx1 += fileListView.SelectedItems[0].Text;
+                    filePath += fileListView.SelectedItems[0].Text;
                 }
                 else
                 {
-                    jx1 += "\\" + fileListView.SelectedItems[0].Text;
+                    filePath += "\\" + fileListView.SelectedItems[0].Text;
                 }
 
-                Exception errx = Util.Launch_LocalFile_WithDefaultProgram(jx1);
-                if (errx != null)
+                Exception launchError = Util.Launch_LocalFile_WithDefaultProgram(filePath);
+                if (launchError != null)
                 {
-                    MessageBox.Show(errx.Message, "Error...");
+                    MessageBox.Show(launchError.Message, "Error...");
                 }
             }
             catch (Exception ex)
@@ -465,26 +465,26 @@ namespace PrilaTix.FTP
                 if (fileListView.SelectedItems.Count < 1) return;
                 // The label is null when the user cancels the edit or leaves the name unchanged.
                 if (e.Label == null) return;
-                string jx1 = Util.N2S(ParentFolderPath);
-                if (jx1.Length == 0) return;
-                string jx2 = jx1;
-                if (jx1.EndsWith("\\"))
+                string filePath = Util.N2S(ParentFolderPath);
+                if (filePath.Length == 0) return;
+                string newFilePath = filePath;
+                if (filePath.EndsWith("\\"))
                 {
-                    jx1 += fileListView.SelectedItems[0].Text;
-                    jx2 += e.Label;
+                    filePath += fileListView.SelectedItems[0].Text;
+                    newFilePath += e.Label;
                 }
                 else
                 {
-                    jx1 += "\\" + fileListView.SelectedItems[0].Text;
-                    jx2 += "\\" + e.Label;
+                    filePath += "\\" + fileListView.SelectedItems[0].Text;
+                    newFilePath += "\\" + e.Label;
                 }
 
-                // During AfterLabelEdit the item still shows its old name, so jx1 is the old path
-                // and jx2 the new one.
-                System.IO.File.Move(jx1, jx2);
+                // During AfterLabelEdit the item still shows its old name, so filePath is the old path
+                // and newFilePath the new one.
+                System.IO.File.Move(filePath, newFilePath);
                 // The Tag is updated here; the item's text changes to the label only after this
                 // event returns.
-                fileListView.SelectedItems[0].Tag = jx2;
+                fileListView.SelectedItems[0].Tag = newFilePath;
             }
             catch (Exception ex)
             {
@@ -500,23 +500,23 @@ namespace PrilaTix.FTP
             try
             {
                 if (fileListView.SelectedItems.Count < 1) return;
-                string jx1 = Util.N2S(ParentFolderPath);
-                if (jx1.Length == 0) return;
-                if (jx1.EndsWith("\\"))
+                string filePath = Util.N2S(ParentFolderPath);
+                if (filePath.Length == 0) return;
+                if (filePath.EndsWith("\\"))
                 {
-                    jx1 += fileListView.SelectedItems[0].Text;
+                    filePath += fileListView.SelectedItems[0].Text;
                 }
                 else
                 {
-                    jx1 += "\\" + fileListView.SelectedItems[0].Text;
+                    filePath += "\\" + fileListView.SelectedItems[0].Text;
                 }
 
-                string msg = "Are you sure you want to delete file: " + jx1 + " ?";
+                string msg = "Are you sure you want to delete file: " + filePath + " ?";
                 // Any answer other than OK leaves the file in place.
                 if (System.Windows.Forms.MessageBox.Show(msg, "Confirm file delete...", MessageBoxButtons.OKCancel, MessageBoxIcon.Question)
                     != System.Windows.Forms.DialogResult.OK) return;
 
-                System.IO.File.Delete(jx1);
+                System.IO.File.Delete(filePath);
                 // The item is removed only after the delete succeeds; on an exception the list
                 // stays as it was.
                 fileListView.SelectedItems[0].Remove();
