@@ -25,7 +25,7 @@ namespace PrilaTix
             this.tabPage_Browser = new System.Windows.Forms.TabPage();
             this.chkSkipGoogleDomains = new System.Windows.Forms.CheckBox();
             this.cmdOpenConverterForm = new System.Windows.Forms.Button();
-            this.webBrowser2 = new System.Windows.Forms.WebBrowser();
+            this.webBrowser = new System.Windows.Forms.WebBrowser();
             this.tabPage_InsideView = new System.Windows.Forms.TabPage();
             this.txtOthers_Text = new System.Windows.Forms.TextBox();
             this.cmdLoad_ControlID_List = new System.Windows.Forms.Button();
@@ -186,7 +186,7 @@ namespace PrilaTix
             this.tabPage_Browser.Controls.Add(this.chkResumeFormParsing);
             this.tabPage_Browser.Controls.Add(this.chkSkipGoogleDomains);
             this.tabPage_Browser.Controls.Add(this.cmdOpenConverterForm);
-            this.tabPage_Browser.Controls.Add(this.webBrowser2);
+            this.tabPage_Browser.Controls.Add(this.webBrowser);
             this.tabPage_Browser.Location = new System.Drawing.Point(4, 22);
             this.tabPage_Browser.Name = "tabPage_Browser";
             this.tabPage_Browser.Padding = new System.Windows.Forms.Padding(3);
@@ -219,18 +219,18 @@ namespace PrilaTix
             this.cmdOpenConverterForm.Visible = false;
             this.cmdOpenConverterForm.Click += new System.EventHandler(this.cmdOpenConverterForm_Click);
             // 
-            // webBrowser2
+            // webBrowser
             // 
-            this.webBrowser2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.webBrowser2.Location = new System.Drawing.Point(3, 3);
-            this.webBrowser2.MinimumSize = new System.Drawing.Size(20, 20);
-            this.webBrowser2.Name = "webBrowser2";
-            this.webBrowser2.ScriptErrorsSuppressed = true;
-            this.webBrowser2.Size = new System.Drawing.Size(1214, 576);
-            this.webBrowser2.TabIndex = 0;
-            this.webBrowser2.Url = new System.Uri("", System.UriKind.Relative);
-            this.webBrowser2.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.webBrowser2_DocumentCompleted_1);
-            this.webBrowser2.ProgressChanged += new System.Windows.Forms.WebBrowserProgressChangedEventHandler(this.webBrowser2_ProgressChanged);
+            this.webBrowser.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.webBrowser.Location = new System.Drawing.Point(3, 3);
+            this.webBrowser.MinimumSize = new System.Drawing.Size(20, 20);
+            this.webBrowser.Name = "webBrowser";
+            this.webBrowser.ScriptErrorsSuppressed = true;
+            this.webBrowser.Size = new System.Drawing.Size(1214, 576);
+            this.webBrowser.TabIndex = 0;
+            this.webBrowser.Url = new System.Uri("", System.UriKind.Relative);
+            this.webBrowser.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.webBrowser_DocumentCompleted);
+            this.webBrowser.ProgressChanged += new System.Windows.Forms.WebBrowserProgressChangedEventHandler(this.webBrowser_ProgressChanged);
             // 
             // tabPage_InsideView
             // 
@@ -1060,7 +1060,7 @@ namespace PrilaTix
         private System.Windows.Forms.TabControl tabMain;
         private System.Windows.Forms.TabPage tabPage_Browser;
         private System.Windows.Forms.TabPage tabPage_InsideView;
-        private System.Windows.Forms.WebBrowser webBrowser2;
+        private System.Windows.Forms.WebBrowser webBrowser;
         private System.Windows.Forms.TextBox txtHiddenFields;
         private System.Windows.Forms.ComboBox cboURL;
         private System.Windows.Forms.Button cmdOpenConverterForm;

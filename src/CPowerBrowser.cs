@@ -39,12 +39,12 @@ namespace PrilaTix
         }
 
         
-        private void webBrowser2_LocationChanged(object sender, EventArgs e)
+        private void webBrowser_LocationChanged(object sender, EventArgs e)
         {
-            if (webBrowser2.Url != null)
+            if (webBrowser.Url != null)
             {
                 // Messages are put before the existing text, so the newest is at the top.
-                txtOthers_Text.Text= "Location Changed   >>Changing the location to:" + webBrowser2.Url.ToString() + Environment.NewLine + txtOthers_Text.Text;   
+                txtOthers_Text.Text= "Location Changed   >>Changing the location to:" + webBrowser.Url.ToString() + Environment.NewLine + txtOthers_Text.Text;   
             }
         }
                 
@@ -59,14 +59,14 @@ namespace PrilaTix
                 tabMain.SendToBack();
 
                 // Error suppression is read from the checkbox only at load.
-                webBrowser2.ScriptErrorsSuppressed = chkSupressScriptError.Checked;              
+                webBrowser.ScriptErrorsSuppressed = chkSupressScriptError.Checked;              
 
                 if (defaultURLToLaunch.Length > 0)
                 {
                     cboURL.Text = defaultURLToLaunch;
                     cboURL.Refresh();
                     Application.DoEvents();
-                   webBrowser2.Navigate(defaultURLToLaunch);
+                   webBrowser.Navigate(defaultURLToLaunch);
                 }
                 
             }
@@ -78,12 +78,12 @@ namespace PrilaTix
 
         private void cmdNavigateBack_Click(object sender, EventArgs e)
         {
-             webBrowser2.GoBack();
+             webBrowser.GoBack();
         }
 
         private void cmdNavigateForward_Click(object sender, EventArgs e)
         {
-            webBrowser2.GoForward();
+            webBrowser.GoForward();
         }
 
         void Reset_OtherTabs_UI()
@@ -120,7 +120,7 @@ namespace PrilaTix
                 if (cboURL.Text.Trim().Length > 0 && cboURL.Text.Trim() != "about:blank")
                 {
                     tabPage_Browser.Text = "Loading...";
-                    webBrowser2.Navigate(cboURL.Text);
+                    webBrowser.Navigate(cboURL.Text);
                 }
 
                 
@@ -142,7 +142,7 @@ namespace PrilaTix
 
         }
                 
-        private void button1_Click(object sender, EventArgs e)
+        private void ToggleOthersTextVisibility(object sender, EventArgs e)
         {
             txtOthers_Text.Visible = !txtOthers_Text.Visible;
         }
@@ -162,13 +162,13 @@ namespace PrilaTix
                 long CurElmIndex = 0;
                 // The total counts Document.All, but the loop walks Body.All, so the final index
                 // can stay below the total. For example, it might stop at "40 of 52".
-                long TotalElm = webBrowser2.Document.All.Count;
+                long TotalElm = webBrowser.Document.All.Count;
 
                 txtHiddenFields.Text = "";
                  
                 
 
-                HtmlElementCollection elems = webBrowser2.Document.Body.All;
+                HtmlElementCollection elems = webBrowser.Document.Body.All;
 
                 foreach (HtmlElement elem in elems)
                 {
@@ -226,7 +226,7 @@ namespace PrilaTix
                 }
 
                 
-                InsiderView_URL.Text = "URL: " + webBrowser2.Url.ToString();
+                InsiderView_URL.Text = "URL: " + webBrowser.Url.ToString();
                 txtHiddenFields.Text = "List of hidden fields: " + Environment.NewLine + "=================" + Environment.NewLine + Environment.NewLine + s.ToString() + Environment.NewLine + s2.ToString();
                 
 
@@ -271,12 +271,12 @@ namespace PrilaTix
                 cmdEnableAll.Enabled = false;
 
                 long CurElmIndex = 0;
-                long TotalElm = webBrowser2.Document.All.Count;
+                long TotalElm = webBrowser.Document.All.Count;
 
                 txtOthers_Text.Text = "";
                 
 
-                foreach (HtmlElement elem in webBrowser2.Document.Body.All)
+                foreach (HtmlElement elem in webBrowser.Document.Body.All)
                 {
                     // Each element has its own try, so one that refuses Enabled does not stop the
                     // rest.
@@ -343,30 +343,30 @@ namespace PrilaTix
 
                 StringBuilder s = new StringBuilder(TheWebRequest._CookieCollection.Length);
                 s.AppendLine("Cookie list:" + _URL + Environment.NewLine + "===================================" + Environment.NewLine);
-                string[] arr;
+                string[] cookieParts;
 
                 foreach (string cook in TheWebRequest._CookieCollection)
                 {
                     // Split has no limit, so a value containing '=' gives more than two parts.
                     // "a=b" prints "[a: b]", and "t=x=y" prints t, x and y on separate lines
                     // between dashed rules. Text with no '=' prints as "[text<empty>]".
-                    arr = cook.Split(new char[] { '=' });
+                    cookieParts = cook.Split(new char[] { '=' });
 
-                    if (arr.Length < 2)
+                    if (cookieParts.Length < 2)
                     {
-                        s.AppendLine("[" + arr[0] + "<empty>]");
+                        s.AppendLine("[" + cookieParts[0] + "<empty>]");
                     }
-                    else if(arr.Length == 2)
+                    else if(cookieParts.Length == 2)
                     {
-                        s.AppendLine("[" + arr[0] + ": " + arr[1] + "]");
+                        s.AppendLine("[" + cookieParts[0] + ": " + cookieParts[1] + "]");
                     }
-                    else if (arr.Length > 2)
+                    else if (cookieParts.Length > 2)
                     {
                         s.AppendLine(Environment.NewLine + "--------------------");
 
-                        foreach (string xx in arr)
+                        foreach (string cookiePart in cookieParts)
                         {
-                            s.AppendLine(xx);
+                            s.AppendLine(cookiePart);
                         }
 
                         s.AppendLine("--------------------" + Environment.NewLine);
@@ -390,22 +390,22 @@ namespace PrilaTix
 
         private void cmdSaveAs_Click(object sender, EventArgs e)
         {
-            webBrowser2.ShowSaveAsDialog();
+            webBrowser.ShowSaveAsDialog();
         }
 
         private void cmdStopBrowser_Click(object sender, EventArgs e)
         {
-            webBrowser2.Stop();
+            webBrowser.Stop();
         }
 
         private void cmdBrowserProperty_Click(object sender, EventArgs e)
         {
-            webBrowser2.ShowPropertiesDialog(); 
+            webBrowser.ShowPropertiesDialog(); 
         }
 
         private void cmdBrowserSearch_Click(object sender, EventArgs e)
         {
-            webBrowser2.GoSearch();
+            webBrowser.GoSearch();
         }
 
         private void cmdInvokeScript_Click(object sender, EventArgs e)
@@ -416,13 +416,13 @@ namespace PrilaTix
                 
                 if (txtInvokeScriptParam_1.Text.Length == 0)
                 {
-                    _result= Util.N2S(webBrowser2.Document.InvokeScript(txtInvokeScript_MethodName.Text));
+                    _result= Util.N2S(webBrowser.Document.InvokeScript(txtInvokeScript_MethodName.Text));
                 }
                 else
                 {
                     // A non-empty parameter is passed as one string argument. An empty one calls
                     // the function with no arguments.
-                    _result = Util.N2S(webBrowser2.Document.InvokeScript(txtInvokeScript_MethodName.Text, new string[] {txtInvokeScriptParam_1.Text}));
+                    _result = Util.N2S(webBrowser.Document.InvokeScript(txtInvokeScript_MethodName.Text, new string[] {txtInvokeScriptParam_1.Text}));
                 }
             }
             catch (Exception ex)
@@ -453,7 +453,7 @@ namespace PrilaTix
         {
             try
             {                
-                HtmlElement formularFeld;
+                HtmlElement foundElement;
 
                 string _item = Util.N2S(InsiderView_listbxHTMLTags.SelectedItem);
                 if (_item.Contains(":"))
@@ -464,9 +464,9 @@ namespace PrilaTix
                      _item = _item.Replace(" ", "").Split(':')[1];
                 }
 
-                formularFeld = webBrowser2.Document.GetElementById(_item);
+                foundElement = webBrowser.Document.GetElementById(_item);
                 
-                    if (formularFeld == null)
+                    if (foundElement == null)
                     {
                         txtOthers_Text.Text = "Element not found" + Environment.NewLine + txtOthers_Text.Text;
                         return;
@@ -477,10 +477,10 @@ namespace PrilaTix
                         // A new declaration is appended to any existing inline style, so repeated
                         // clicks add up and later declarations override earlier ones. An empty
                         // style text changes nothing.
-                        if( formularFeld.Style == null)
-                            formularFeld.Style = cboChnageStyle_StyleText.Text;
+                        if( foundElement.Style == null)
+                            foundElement.Style = cboChnageStyle_StyleText.Text;
                         else
-                             formularFeld.Style += cboChnageStyle_StyleText.Text;
+                             foundElement.Style += cboChnageStyle_StyleText.Text;
 
                         txtOthers_Text.Text = "Style Updated" + Environment.NewLine + (txtOthers_Text.TextLength>0? txtOthers_Text.Text : "");
 
@@ -498,7 +498,7 @@ namespace PrilaTix
         {
             try
             {
-                String _url = webBrowser2.Document.Url.ToString().ToLowerInvariant();
+                String _url = webBrowser.Document.Url.ToString().ToLowerInvariant();
                 // For pages whose URL contains either string, the inspection controls are disabled
                 // and the cookie list is cleared. The else branch turns them back on, so their
                 // state always follows the last page checked.
@@ -562,23 +562,23 @@ namespace PrilaTix
             try
             {
 
-                HtmlElementCollection formularFeldCollection = null;
-                HtmlElement formularFeld = null;
+                HtmlElementCollection foundElements = null;
+                HtmlElement foundElement = null;
 
-                if (webBrowser2.Document != null)
+                if (webBrowser.Document != null)
                 {
-                    HtmlDocument document = webBrowser2.Document;
+                    HtmlDocument document = webBrowser.Document;
 
                     // Only the first element with this name is used, and it is submitted only if
                     // it is a FORM. Any other first match is left alone without a message.
-                    formularFeldCollection = document.All.GetElementsByName(cboFormList.Text);
+                    foundElements = document.All.GetElementsByName(cboFormList.Text);
 
-                    if (formularFeldCollection != null && formularFeldCollection.Count > 0)
+                    if (foundElements != null && foundElements.Count > 0)
                     {
-                        formularFeld = formularFeldCollection[0];
-                       if (formularFeld.TagName.Equals("FORM"))
+                        foundElement = foundElements[0];
+                       if (foundElement.TagName.Equals("FORM"))
                         {
-                            formularFeld.InvokeMember("Submit");
+                            foundElement.InvokeMember("Submit");
                             txtOthers_Text.Text = "Form submitted" + Environment.NewLine + (txtOthers_Text.TextLength > 0 ? txtOthers_Text.Text : "");
                             
                         }
@@ -608,17 +608,17 @@ namespace PrilaTix
 
         private void cmdDebugEvent_Click(object sender, EventArgs e)
         {
-            HtmlElementCollection formularFeldCollection = null;
+            HtmlElementCollection foundElements = null;
             
-                formularFeldCollection = webBrowser2.Document.Forms;
+                foundElements = webBrowser.Document.Forms;
 
-                if (formularFeldCollection == null || formularFeldCollection.Count == 0)
+                if (foundElements == null || foundElements.Count == 0)
                 {
                     txtOthers_Text.Text = "Unable to locate any FORM element"+ Environment.NewLine + (txtOthers_Text.TextLength>0 ? txtOthers_Text.Text : "");                    
                     return;
                 }
 
-                foreach( HtmlElement elem in formularFeldCollection)
+                foreach( HtmlElement elem in foundElements)
                 {
                             elem.LosingFocus += new HtmlElementEventHandler(CustomFormEventHandler_OnLoosingFocus);
                             elem.AttachEventHandler("onsubmit", new EventHandler( CustomFormEventHandler_OnSubmit));
@@ -638,7 +638,7 @@ namespace PrilaTix
         void CustomFormEventHandler_OnSubmit(object sender, EventArgs e)
         {
             // Each submit replaces the whole log with the page source.
-            txtOthers_Text.Text = webBrowser2.DocumentText;
+            txtOthers_Text.Text = webBrowser.DocumentText;
         }
 
         void RefreshPageLinks()
@@ -648,11 +648,11 @@ namespace PrilaTix
             cboPageLinks.Items.Clear();
             string _href;
 
-            HtmlElementCollection formularFeldCollection =null;                
-                formularFeldCollection = webBrowser2.Document.Links;
+            HtmlElementCollection foundElements =null;                
+                foundElements = webBrowser.Document.Links;
 
                 // A page with no links leaves the list empty and disabled.
-                if (formularFeldCollection == null || formularFeldCollection.Count == 0)
+                if (foundElements == null || foundElements.Count == 0)
                 {
                     cboPageLinks.Enabled = false;
                     return;
@@ -660,7 +660,7 @@ namespace PrilaTix
 
                 cboPageLinks.Enabled = true;
                 cboPageLinks.Items.Add("<Links found on Webpage>");
-                foreach (HtmlElement elem in formularFeldCollection)
+                foreach (HtmlElement elem in foundElements)
                 {
                     _href = elem.GetAttribute("href");
 
@@ -703,25 +703,25 @@ namespace PrilaTix
 
         private void cmdLoadURLFromPageLinks_Click(object sender, EventArgs e)
         {
-            webBrowser2.Navigate(cboPageLinks.Text);
+            webBrowser.Navigate(cboPageLinks.Text);
         }
 
         void GetCookie(string _event)
         {
             try
             {
-               sessionCookie = webBrowser2.Document.Cookie;
+               sessionCookie = webBrowser.Document.Cookie;
 
                CookieContainer cc = new CookieContainer();
-               cc.SetCookies(webBrowser2.Url, sessionCookie);
+               cc.SetCookies(webBrowser.Url, sessionCookie);
                 
                 // The cookie log is appended to the end, while other messages are put at the top.
                 // Any failure here is swallowed, so nothing is logged.
                 txtOthers_Text.Text += "Event: " + _event + Environment.NewLine 
-                    + "Cookie Count: " + cc.GetCookies(webBrowser2.Url).Count.ToString()
+                    + "Cookie Count: " + cc.GetCookies(webBrowser.Url).Count.ToString()
                     + Environment.NewLine + Environment.NewLine;
 
-                foreach (Cookie thisCookie in cc.GetCookies(webBrowser2.Url))
+                foreach (Cookie thisCookie in cc.GetCookies(webBrowser.Url))
                 {
                     txtOthers_Text.Text += thisCookie.Name + "[" + thisCookie.Value + "]" + Environment.NewLine;                    
                 }
@@ -732,11 +732,11 @@ namespace PrilaTix
                 
             }
         }
-        private void webBrowser2_DocumentCompleted_1(object sender, WebBrowserDocumentCompletedEventArgs e)
+        private void webBrowser_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
             try
             {
-                if (webBrowser2.Document == null)
+                if (webBrowser.Document == null)
                     return;
 
                 
@@ -744,7 +744,7 @@ namespace PrilaTix
 
                 // The address box is overwritten with the browser's current URL, so redirects show
                 // up there.
-                cboURL.Text = webBrowser2.Url.ToString();
+                cboURL.Text = webBrowser.Url.ToString();
                                 
                 txtHiddenFields.Text = "";
 
@@ -752,14 +752,14 @@ namespace PrilaTix
 
                 // The document is handed to TheWebRequest before the element list is rebuilt at
                 // the end of this handler.
-                TheWebRequest._HtmlDocument = webBrowser2.Document;
+                TheWebRequest._HtmlDocument = webBrowser.Document;
 
                 if (chkAutoLoadCookie.Checked)
                 {
-                    UpdateCookieList(webBrowser2.Url.AbsoluteUri);
+                    UpdateCookieList(webBrowser.Url.AbsoluteUri);
                 }
 
-                string currentPageContent = webBrowser2.DocumentText;
+                string currentPageContent = webBrowser.DocumentText;
 
                 // Only a document whose text contains a closing body or html tag, in any case,
                 // rebuilds the tabs, links, text size and element list. Other completions only
@@ -770,7 +770,7 @@ namespace PrilaTix
 
                     // About: pages keep the plain caption. Other pages show their DocumentText
                     // length in characters.
-                    if (webBrowser2.Url.ToString().StartsWith("about:"))
+                    if (webBrowser.Url.ToString().StartsWith("about:"))
                         tabPage_Browser.Text = "Browser";
                     else
                         tabPage_Browser.Text = "Browser [Content Length: " + currentPageContent.Length.ToString() + "]";
@@ -784,13 +784,13 @@ namespace PrilaTix
 
                     // The last size chosen with the font buttons is reapplied to every full page.
                     // The body's whole inline style is replaced, not added to.
-                    webBrowser2.Document.Body.Style = Default_TextSize;
+                    webBrowser.Document.Body.Style = Default_TextSize;
                     
                     toolStripStatus_Text.Text = "Ready";
-                    webBrowser2.Focus();
+                    webBrowser.Focus();
 
                     // The caption falls back to "Browser" when the title trims to nothing.
-                    this.Text = Util.N2S(webBrowser2.Document.Title).Trim().Length > 0 ? webBrowser2.Document.Title : "Browser";
+                    this.Text = Util.N2S(webBrowser.Document.Title).Trim().Length > 0 ? webBrowser.Document.Title : "Browser";
                     insiderView_Refresh_HTMLElementList();
                 }
 
@@ -802,11 +802,11 @@ namespace PrilaTix
             }
         }
 
-        private void webBrowser2_ProgressChanged(object sender, WebBrowserProgressChangedEventArgs e)
+        private void webBrowser_ProgressChanged(object sender, WebBrowserProgressChangedEventArgs e)
         {
             try
             {
-                toolStripStatus_Text.Text = webBrowser2.StatusText;
+                toolStripStatus_Text.Text = webBrowser.StatusText;
             }
             catch (Exception ex)
             {
@@ -854,25 +854,25 @@ namespace PrilaTix
 
         private void cmdFontSizeSmall_Click(object sender, EventArgs e)
         {
-            webBrowser2.Document.Body.Style = "font-size:x-small;";
+            webBrowser.Document.Body.Style = "font-size:x-small;";
             // The size is stored as the document reports it back, and each full page load then
             // applies it again.
-            Default_TextSize = webBrowser2.Document.Body.Style;
-            webBrowser2.Focus();
+            Default_TextSize = webBrowser.Document.Body.Style;
+            webBrowser.Focus();
         }
 
         private void cmdFontSizeNormal_Click(object sender, EventArgs e)
         {
-            webBrowser2.Document.Body.Style = "font-size:medium;";
-            Default_TextSize = webBrowser2.Document.Body.Style;
-            webBrowser2.Focus();
+            webBrowser.Document.Body.Style = "font-size:medium;";
+            Default_TextSize = webBrowser.Document.Body.Style;
+            webBrowser.Focus();
         }
 
         private void cmdFontSizesmaller_Click(object sender, EventArgs e)
         {
-            webBrowser2.Document.Body.Style = "font-size:xx-small;";
-            Default_TextSize = webBrowser2.Document.Body.Style;
-            webBrowser2.Focus();
+            webBrowser.Document.Body.Style = "font-size:xx-small;";
+            Default_TextSize = webBrowser.Document.Body.Style;
+            webBrowser.Focus();
         }
 
         private void cboURL_SelectedIndexChanged(object sender, EventArgs e)
@@ -917,18 +917,18 @@ namespace PrilaTix
 
                 InsiderView_TagOuterHTML.Text = _selected_control;
 
-                HtmlElement formularFeld = TheWebRequest.FindElementByIDOrName( _selected_control);
+                HtmlElement foundElement = TheWebRequest.FindElementByIDOrName( _selected_control);
 
-                if (formularFeld == null)
+                if (foundElement == null)
                 {
                     return;
                 }
 
-                InsiderView_TagOuterHTML.Text = Util.N2S(formularFeld.OuterHtml);
+                InsiderView_TagOuterHTML.Text = Util.N2S(foundElement.OuterHtml);
 
-                InsiderView_TagInnerHTML.Text = Util.N2S(formularFeld.InnerHtml);
-                InsiderView_TagOuterHTMLText.Text = Util.N2S(formularFeld.OuterText);
-                InsiderView_TagInnerHTMLText.Text = Util.N2S(formularFeld.InnerText);
+                InsiderView_TagInnerHTML.Text = Util.N2S(foundElement.InnerHtml);
+                InsiderView_TagOuterHTMLText.Text = Util.N2S(foundElement.OuterText);
+                InsiderView_TagInnerHTMLText.Text = Util.N2S(foundElement.InnerText);
             }
             catch (Exception ex)
             {
@@ -957,16 +957,16 @@ namespace PrilaTix
 
                 InsiderView_TagOuterHTML.Text = _selected_control;
 
-                HtmlElement formularFeld = TheWebRequest.FindElementByIDOrName(_selected_control);
+                HtmlElement foundElement = TheWebRequest.FindElementByIDOrName(_selected_control);
 
-                if (formularFeld == null)
+                if (foundElement == null)
                 {
                     return;
                 }
 
 
                 // The member is named by the combo text, for example "click".
-                formularFeld.InvokeMember(InsiderView_cboInvokeMethod_MethodList.Text);
+                foundElement.InvokeMember(InsiderView_cboInvokeMethod_MethodList.Text);
 
             }
             catch (Exception ex)
@@ -977,7 +977,7 @@ namespace PrilaTix
 
         private void cmdNavigateToHomePage_Click(object sender, EventArgs e)
         {
-            webBrowser2.GoHome();
+            webBrowser.GoHome();
         }
     }
 }
