@@ -209,9 +209,7 @@ namespace PrilaTix
 
         private void cmdStartMatch_Click(object sender, EventArgs e)
         {
-            // Both flags read the same checkbox. The second one governs the reverse-scan output.
             Boolean     _debugMode = chkDebugInfo.Checked;
-            Boolean     _debugMode2 = chkDebugInfo.Checked;
             txtResults.Text = String.Empty;
             string      _prevResult, _result = "";
             string _originalStr = txtOriginalWork.Text;
@@ -257,11 +255,11 @@ namespace PrilaTix
             List<string> _lstMatchingSections2 = _txtFinder2.trimShortDuplicatePhraseFromTargetArray(Convert.ToInt32(txtDuplicationSearchDensity.Value));
 
             //---Display Original Source Array--------------------------------------------
-            if (_debugMode2)
+            if (_debugMode)
                 foreach (KeyValuePair<int, string> item in _txtFinder2.sourceArray) { txtResults.Text += item.Value + Environment.NewLine; }
 
             //---Display Target Array------------------------------------------------------
-            if (_debugMode2)
+            if (_debugMode)
             {
                 txtResults.Text += Environment.NewLine + "Target Array Data========================" + Environment.NewLine;
 
@@ -276,8 +274,8 @@ namespace PrilaTix
             txtResults.Text += Environment.NewLine + "Match found in reverse scan===================" + Environment.NewLine;
 
             // --------- Generate normalized string for second match
-            int _iTemp; string _szTemp = string.Empty;
-            string _szModWord = string.Empty;
+            int _charCode; string _charText = string.Empty;
+            string _normalizedOriginal = string.Empty;
             // Builds a letters-only copy of the original for the exact-match test. A–Z and a–z are
             // kept and lowercased, and everything else becomes a space, so the length stays the
             // same. "It's 2x!" gives "it s  x ".
@@ -285,14 +283,14 @@ namespace PrilaTix
             {
                 // ASCII encoding turns any non-ASCII character into '?', code 63, so accented
                 // letters also become spaces.
-                _szTemp = _char.ToString(); _iTemp = Encoding.ASCII.GetBytes(_szTemp)[0];
+                _charText = _char.ToString(); _charCode = Encoding.ASCII.GetBytes(_charText)[0];
 
-                if ((_iTemp < 65) || (_iTemp > 90 && _iTemp < 97) || (_iTemp > 122))
-                { _szModWord += " "; }
-                else { _szModWord += _szTemp.ToLower(); }
+                if ((_charCode < 65) || (_charCode > 90 && _charCode < 97) || (_charCode > 122))
+                { _normalizedOriginal += " "; }
+                else { _normalizedOriginal += _charText.ToLower(); }
             }
 
-            string _szTemp2 = string.Empty;
+            string _normalizedPhrase = string.Empty;
             foreach (string s in _lstMatchingSections2)
             {
                 // With Exact Match on, each reverse-scan phrase is normalized the same way and
@@ -300,19 +298,19 @@ namespace PrilaTix
                 // listed.
                 if (chkExactMatch.Checked)
                 {
-                    _szTemp2 = string.Empty;
+                    _normalizedPhrase = string.Empty;
                     foreach (char _char in s.ToCharArray())
                     {
-                        _szTemp = _char.ToString(); _iTemp = Encoding.ASCII.GetBytes(_szTemp)[0];
+                        _charText = _char.ToString(); _charCode = Encoding.ASCII.GetBytes(_charText)[0];
 
-                        if ((_iTemp < 65) || (_iTemp > 90 && _iTemp < 97) || (_iTemp > 122))
-                        { _szTemp2 += " "; }
-                        else { _szTemp2 += _szTemp.ToLower(); }
+                        if ((_charCode < 65) || (_charCode > 90 && _charCode < 97) || (_charCode > 122))
+                        { _normalizedPhrase += " "; }
+                        else { _normalizedPhrase += _charText.ToLower(); }
                     }
 
                     // Trim drops the spaces left by punctuation at the edges. Contains is a plain
                     // substring test, so "he" would be found inside "the".
-                    if (_szModWord.Contains(_szTemp2.Trim())) { txtResults.Text += s + Environment.NewLine; }
+                    if (_normalizedOriginal.Contains(_normalizedPhrase.Trim())) { txtResults.Text += s + Environment.NewLine; }
                 }
                 else { txtResults.Text += s + Environment.NewLine; }
             }            
@@ -321,7 +319,6 @@ namespace PrilaTix
         private void cmdPatternMatch_Click(object sender, EventArgs e)
         {
             Boolean _debugMode = chkDebugInfo.Checked;
-            Boolean _debugMode2 = chkDebugInfo.Checked;
 
             txtResults.Text = String.Empty;
 
@@ -358,11 +355,11 @@ namespace PrilaTix
         {
         }
 
-        private void uC_ToolbarShort1_CloseButtonClick(object sender, EventArgs e)
+        private void toolbarControls1_CloseButtonClick(object sender, EventArgs e)
         {
         }
 
-        private void uC_ToolbarShort1_MinimizeButtonClick(object sender, EventArgs e)
+        private void toolbarControls1_MinimizeButtonClick(object sender, EventArgs e)
         {
 
         }
