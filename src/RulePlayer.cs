@@ -98,8 +98,8 @@ namespace PrilaTix
             , string _verificationStatus = ""
             )
         {
-            string ExtraInfoApplicationName = _headerToCheck.Trim();
-            string ExtraInfoApplicationFoundValue = "";
+            string HeaderName = _headerToCheck.Trim();
+            string HeaderValue = "";
             string issueDesc = "";
             Issue issueFound = null;
 
@@ -107,7 +107,7 @@ namespace PrilaTix
             {
                 // A header that is present with an empty value is treated the same as a missing
                 // header, and nothing is reported.
-                if (!(Util.GetHeaderValueFromHeaderTextCollection(_pageHeaderData, ExtraInfoApplicationName, out ExtraInfoApplicationFoundValue)) || ExtraInfoApplicationFoundValue.Length == 0)
+                if (!(Util.GetHeaderValueFromHeaderTextCollection(_pageHeaderData, HeaderName, out HeaderValue)) || HeaderValue.Length == 0)
                 {
                     return;
                 }
@@ -116,7 +116,7 @@ namespace PrilaTix
                 // issue is still recorded.
                 if (_verificationStatus.Length == 0)
                 {
-                    issueDesc = "Extra information disclosed by HTTP header [" + _headerToCheck + " : " + ExtraInfoApplicationFoundValue + "]";
+                    issueDesc = "Extra information disclosed by HTTP header [" + _headerToCheck + " : " + HeaderValue + "]";
                 }
 
                 issueFound = new Issue(
@@ -168,19 +168,19 @@ namespace PrilaTix
 
         internal void SecurityCheck_ExtraInfoHeader_Via(ref List<Issue> IssueTracker, int _linkID, string _pageHeaderData)
         {
-            string ExtraInfoApplicationName = "via";
-            string ExtraInfoApplicationFoundValue = "";
+            string HeaderName = "via";
+            string HeaderValue = "";
             string issueDesc = "";
             Issue issueFound = null;
 
             try
             {
-                if (!(Util.GetHeaderValueFromHeaderTextCollection(_pageHeaderData, ExtraInfoApplicationName, out ExtraInfoApplicationFoundValue)) || ExtraInfoApplicationFoundValue.Length == 0)
+                if (!(Util.GetHeaderValueFromHeaderTextCollection(_pageHeaderData, HeaderName, out HeaderValue)) || HeaderValue.Length == 0)
                 {
                     return;
                 }
 
-                issueDesc = "Proxy interception identified. Please ensure it is a client side proxy and not an unwanted interception [via : " + ExtraInfoApplicationFoundValue + "]";
+                issueDesc = "Proxy interception identified. Please ensure it is a client side proxy and not an unwanted interception [via : " + HeaderValue + "]";
 
                 issueFound = new Issue(
                     IssueTracker.Count + 1
@@ -470,16 +470,16 @@ namespace PrilaTix
 
         internal void SecurityCheck_CharSet_Not_UTF8(ref List<Issue> IssueTracker, int _linkID, string _pageHeaderData, HtmlElementCollection _metaElements)
         {
-            string ExtraInfoApplicationName = "Content-Type";
-            string ExtraInfoApplicationFoundValue = "";
+            string HeaderName = "Content-Type";
+            string HeaderValue = "";
             string issueDesc = "";
             Issue issueFound = null;
-            Boolean IsMetaTagAvailable = false;
+            Boolean HeaderIssueFound = false;
             Boolean ForceIssue = false;
 
             try
             {
-                if (!(Util.GetHeaderValueFromHeaderTextCollection(_pageHeaderData, ExtraInfoApplicationName, out ExtraInfoApplicationFoundValue)) || ExtraInfoApplicationFoundValue.Length == 0)
+                if (!(Util.GetHeaderValueFromHeaderTextCollection(_pageHeaderData, HeaderName, out HeaderValue)) || HeaderValue.Length == 0)
                 {
                     issueDesc = "Content-Type header is missing.";
 
@@ -498,12 +498,12 @@ namespace PrilaTix
                 }
                 else
                 {
-                    if (!ExtraInfoApplicationFoundValue.ToLower(CultureInfo.InvariantCulture).Contains("charset="))
+                    if (!HeaderValue.ToLower(CultureInfo.InvariantCulture).Contains("charset="))
                     {
-                        // Despite its name, IsMetaTagAvailable here only records that the header
-                        // exists, so the meta tag check treats this case as "header present".
-                        IsMetaTagAvailable = true;
-                        issueDesc = "Charset attribute not defined in Content-Type header; [" + ExtraInfoApplicationName + " : " + ExtraInfoApplicationFoundValue + "]";
+                        // HeaderIssueFound records that the header exists and raised this issue,
+                        // so the meta tag check treats this case as "header present".
+                        HeaderIssueFound = true;
+                        issueDesc = "Charset attribute not defined in Content-Type header; [" + HeaderName + " : " + HeaderValue + "]";
 
                         issueFound = new Issue(
                             IssueTracker.Count + 1
@@ -518,12 +518,12 @@ namespace PrilaTix
                                 , Rule_ID.CharSet_Not_UTF_8
                             );
                     }
-                    else if (!ExtraInfoApplicationFoundValue.ToLower(CultureInfo.InvariantCulture).Contains("utf-8"))
+                    else if (!HeaderValue.ToLower(CultureInfo.InvariantCulture).Contains("utf-8"))
                     {
-                        IsMetaTagAvailable = true;
+                        HeaderIssueFound = true;
                         ForceIssue = true;
 
-                        issueDesc = "Current charset is not UTF-8; UTF-8 Charset is most widealy supported by all browsers and better recommended for safe browsing; [" + ExtraInfoApplicationName + " : " + ExtraInfoApplicationFoundValue + "]";
+                        issueDesc = "Current charset is not UTF-8; UTF-8 Charset is most widealy supported by all browsers and better recommended for safe browsing; [" + HeaderName + " : " + HeaderValue + "]";
 
                         issueFound = new Issue(
                             IssueTracker.Count + 1
@@ -544,7 +544,7 @@ namespace PrilaTix
                 // The meta tag is consulted when the header is missing or has no charset. It is
                 // skipped only when the header already names a charset other than UTF-8
                 // (ForceIssue). In that case the header issue stands whatever the meta tag says.
-                if (!IsMetaTagAvailable || IsMetaTagAvailable && !ForceIssue)
+                if (!HeaderIssueFound || HeaderIssueFound && !ForceIssue)
                 {
                     string ContentValue = "";
 
@@ -732,7 +732,7 @@ namespace PrilaTix
 
         internal void SecurityCheck_CMS_Version_Exposed(ref List<Issue> IssueTracker, int _linkID, HtmlElementCollection _metaElements)
         {
-            string s = "";
+            string GeneratorContent = "";
             string issueDesc = "";
             Issue issueFound = null;
 
@@ -746,8 +746,8 @@ namespace PrilaTix
                 // is quoted in the description.
                 if (GeneratorElement != null)
                 {
-                    s = GeneratorElement.GetAttribute("content");
-                     issueDesc = "Content management platform is exposed using Generator meta tag. Please make sure extra information like version number is not exposed ; [Generator:" + s + "]";
+                    GeneratorContent = GeneratorElement.GetAttribute("content");
+                     issueDesc = "Content management platform is exposed using Generator meta tag. Please make sure extra information like version number is not exposed ; [Generator:" + GeneratorContent + "]";
 
                      issueFound = new Issue(
                             IssueTracker.Count + 1
@@ -812,14 +812,14 @@ namespace PrilaTix
 
         internal void SecurityCheck_XFRAME_OPTIONS_IsSet(ref List<Issue> IssueTracker, int _linkID, string _pageHeaderData)
         {
-            string ExtraInfoApplicationName = "X-Frame-Options";
-            string ExtraInfoApplicationFoundValue = "";
+            string HeaderName = "X-Frame-Options";
+            string HeaderValue = "";
             string issueDesc = "";
             Issue issueFound = null;
 
             try
             {
-                if (!(Util.GetHeaderValueFromHeaderTextCollection(_pageHeaderData, ExtraInfoApplicationName, out ExtraInfoApplicationFoundValue)) || ExtraInfoApplicationFoundValue.Length == 0)
+                if (!(Util.GetHeaderValueFromHeaderTextCollection(_pageHeaderData, HeaderName, out HeaderValue)) || HeaderValue.Length == 0)
                 {
                     issueDesc = "X-Frame-Options header is missing. Adding this header will provide defense against 'ClickJacking' attacks.";
 
@@ -840,11 +840,11 @@ namespace PrilaTix
 
                 }
                 else if (
-                    !string.Equals(ExtraInfoApplicationFoundValue, "deny", StringComparison.InvariantCultureIgnoreCase)
-                    && !string.Equals(ExtraInfoApplicationFoundValue, "sameorigin", StringComparison.InvariantCultureIgnoreCase)
+                    !string.Equals(HeaderValue, "deny", StringComparison.InvariantCultureIgnoreCase)
+                    && !string.Equals(HeaderValue, "sameorigin", StringComparison.InvariantCultureIgnoreCase)
                     )
                 {
-                    issueDesc = "'X-Frame-Options' header is not correctly defined. Value should be 'deny' or 'sameorigin' ; [X-Frame-Options: " + ExtraInfoApplicationFoundValue + "]";
+                    issueDesc = "'X-Frame-Options' header is not correctly defined. Value should be 'deny' or 'sameorigin' ; [X-Frame-Options: " + HeaderValue + "]";
 
                     issueFound = new Issue(
                         IssueTracker.Count + 1
@@ -869,23 +869,23 @@ namespace PrilaTix
 
         internal void SecurityCheck_IE_XSS_Protection_Filter_Disabled(ref List<Issue> IssueTracker, int _linkID, string _pageHeaderData)
         {
-            string ExtraInfoApplicationName = "X-XSS-Protection";
-            string ExtraInfoApplicationFoundValue = "";
+            string HeaderName = "X-XSS-Protection";
+            string HeaderValue = "";
             string issueDesc = "";
             Issue issueFound = null;
 
             try
             {
-                if (Util.GetHeaderValueFromHeaderTextCollection(_pageHeaderData, ExtraInfoApplicationName, out ExtraInfoApplicationFoundValue))
+                if (Util.GetHeaderValueFromHeaderTextCollection(_pageHeaderData, HeaderName, out HeaderValue))
                 {
-                    if (string.IsNullOrEmpty(ExtraInfoApplicationFoundValue))
+                    if (string.IsNullOrEmpty(HeaderValue))
                     {
                         return;
                     }
 
                     // The header value is read as a whole integer, and only 0 is reported as
                     // disabled.
-                    if (Convert.ToInt32(ExtraInfoApplicationFoundValue) == 0)
+                    if (Convert.ToInt32(HeaderValue) == 0)
                     {
                         issueDesc = "IE XSS Protection Filter is disabled. Enabling this filter will provide defense against 'Cross Site Scripting' attacks; Recommended setting is [X-XSS-Protection: 1; mode=block]";
 
@@ -913,21 +913,21 @@ namespace PrilaTix
 
         internal void SecurityCheck_MIME_Sniffing_Not_Enabled(ref List<Issue> IssueTracker, int _linkID, string _pageHeaderData)
         {
-            string ExtraInfoApplicationName = "X-Content-Type-Options";
-            string ExtraInfoApplicationFoundValue = "";
+            string HeaderName = "X-Content-Type-Options";
+            string HeaderValue = "";
 
             string issueDesc = "";
             Issue issueFound = null;
 
             try
             {
-                if (Util.GetHeaderValueFromHeaderTextCollection(_pageHeaderData, ExtraInfoApplicationName, out ExtraInfoApplicationFoundValue))
+                if (Util.GetHeaderValueFromHeaderTextCollection(_pageHeaderData, HeaderName, out HeaderValue))
                 {
                     // Only an exact "nosniff" (any case) passes. Extra text such as "nosniff;" is
                     // reported as incorrect.
-                    if (String.IsNullOrEmpty(ExtraInfoApplicationFoundValue) || !string.Equals(ExtraInfoApplicationFoundValue, "nosniff", StringComparison.InvariantCultureIgnoreCase))
+                    if (String.IsNullOrEmpty(HeaderValue) || !string.Equals(HeaderValue, "nosniff", StringComparison.InvariantCultureIgnoreCase))
                     {
-                        issueDesc = "'X-Content-Type-Options' header value seems to be incorrect, the value should be 'nosniff'.  [X-Content-Type-Options: " + ExtraInfoApplicationFoundValue + "]";
+                        issueDesc = "'X-Content-Type-Options' header value seems to be incorrect, the value should be 'nosniff'.  [X-Content-Type-Options: " + HeaderValue + "]";
                     }
                 }
                 else
@@ -962,8 +962,8 @@ namespace PrilaTix
 
         internal void SecurityCheck_MIME_Handling_Force_Save(ref List<Issue> IssueTracker, int _linkID, string _pageHeaderData)
         {
-            string ExtraInfoApplicationName = "Content-Disposition";
-            string ExtraInfoApplicationFoundValue = "";
+            string HeaderName = "Content-Disposition";
+            string HeaderValue = "";
             string issueDesc = "";
             Issue issueFound = null;
             Boolean IsFileDownloadable = false;
@@ -973,25 +973,25 @@ namespace PrilaTix
                 // A response counts as downloadable when Content-Disposition contains
                 // "attachment". Failing that, it counts when Content-Type contains
                 // "application/octet-stream".
-                IsFileDownloadable = Util.GetHeaderValueFromHeaderTextCollection(_pageHeaderData, "Content-Disposition", out ExtraInfoApplicationFoundValue) && !string.IsNullOrEmpty(ExtraInfoApplicationFoundValue) && ExtraInfoApplicationFoundValue.ToLower(CultureInfo.InvariantCulture).Contains("attachment");
+                IsFileDownloadable = Util.GetHeaderValueFromHeaderTextCollection(_pageHeaderData, "Content-Disposition", out HeaderValue) && !string.IsNullOrEmpty(HeaderValue) && HeaderValue.ToLower(CultureInfo.InvariantCulture).Contains("attachment");
 
                 if (!IsFileDownloadable)
                 {
-                    IsFileDownloadable = Util.GetHeaderValueFromHeaderTextCollection(_pageHeaderData, "Content-Type", out ExtraInfoApplicationFoundValue) && !string.IsNullOrEmpty(ExtraInfoApplicationFoundValue) && ExtraInfoApplicationFoundValue.ToLower(CultureInfo.InvariantCulture).Contains("application/octet-stream");
+                    IsFileDownloadable = Util.GetHeaderValueFromHeaderTextCollection(_pageHeaderData, "Content-Type", out HeaderValue) && !string.IsNullOrEmpty(HeaderValue) && HeaderValue.ToLower(CultureInfo.InvariantCulture).Contains("application/octet-stream");
                 }
 
                 if (IsFileDownloadable)
                 {
-                    ExtraInfoApplicationName = "X-Download-Options";
-                    ExtraInfoApplicationFoundValue = "";
+                    HeaderName = "X-Download-Options";
+                    HeaderValue = "";
 
                     // A missing X-Download-Options header and a value without "noopen" produce
                     // different descriptions, but both go under the same rule and severity.
-                    if (!Util.GetHeaderValueFromHeaderTextCollection(_pageHeaderData, ExtraInfoApplicationName, out ExtraInfoApplicationFoundValue))
+                    if (!Util.GetHeaderValueFromHeaderTextCollection(_pageHeaderData, HeaderName, out HeaderValue))
                     {
                         issueDesc = "The url seems to deliver downloadable contents but the 'X-Download-Options' header is not defined. Adding 'X-Download-Options : noopen' would provide better protection by forcing user to download the contents and restricting direct access.";
                     }
-                    else if (!ExtraInfoApplicationFoundValue.ToLower(CultureInfo.InvariantCulture).Contains("noopen"))
+                    else if (!HeaderValue.ToLower(CultureInfo.InvariantCulture).Contains("noopen"))
                     {
                         issueDesc = "The url seems to deliver downloadable contents but the 'X-Download-Options' header is not set to 'noopen'. Adding 'X-Download-Options : noopen' would provide better protection by forcing user to download the contents and restricting direct access.";
                     }
@@ -1022,8 +1022,8 @@ namespace PrilaTix
 
         internal void SecurityCheck_Non_Secure_Authentication_Methods(ref List<Issue> IssueTracker, int _linkID, string _pageHeaderData, string _url)
         {
-            string ExtraInfoApplicationName = "WWW-Authenticate";
-            string ExtraInfoApplicationFoundValue = "";
+            string HeaderName = "WWW-Authenticate";
+            string HeaderValue = "";
             string issueDesc = "";
             Issue issueFound = null;
 
@@ -1038,20 +1038,20 @@ namespace PrilaTix
 
 
 
-                if(Util.GetHeaderValueFromHeaderTextCollection(_pageHeaderData, ExtraInfoApplicationName, out ExtraInfoApplicationFoundValue))
+                if(Util.GetHeaderValueFromHeaderTextCollection(_pageHeaderData, HeaderName, out HeaderValue))
                 {
-                    if (string.IsNullOrEmpty(ExtraInfoApplicationFoundValue))
+                    if (string.IsNullOrEmpty(HeaderValue))
                     {
                         return;
                     }
 
                     // Basic is tested before Digest, so a header offering both is reported as
                     // Basic.
-                    if (ExtraInfoApplicationFoundValue.ToLower(CultureInfo.InvariantCulture).Contains("basic"))
+                    if (HeaderValue.ToLower(CultureInfo.InvariantCulture).Contains("basic"))
                     {
                         issueDesc = "Server is using insecure method 'Basic' for Authentication'; Please ensure SSL is used for transport channel";
                     }
-                    else if (ExtraInfoApplicationFoundValue.ToLower(CultureInfo.InvariantCulture).Contains("digest"))
+                    else if (HeaderValue.ToLower(CultureInfo.InvariantCulture).Contains("digest"))
                     {
                         issueDesc = "Server is using insecure method 'Digest' for Authentication'; Digest is more secured from 'Basic' authentication but still vulnerable. Please ensure SSL is used for transport channel";
                     }
@@ -1077,13 +1077,13 @@ namespace PrilaTix
                         // warning below.
                         return;
                     }
-                    else if (ExtraInfoApplicationFoundValue.ToLower(CultureInfo.InvariantCulture).Contains("ntlm"))
+                    else if (HeaderValue.ToLower(CultureInfo.InvariantCulture).Contains("ntlm"))
                     {
                         issueDesc = "NTML is used for Authentication'; applications are generally advised not to use NTLM because NTLM does not support any recent cryptographic methods, such as AES or SHA-256";
                     }
                     else
                     {
-                        issueDesc = "Server is using '" + ExtraInfoApplicationFoundValue + "' for Authentication'; Please ensure SSL is used for transport channel";
+                        issueDesc = "Server is using '" + HeaderValue + "' for Authentication'; Please ensure SSL is used for transport channel";
                     }
 
                     issueFound = new Issue(
@@ -1111,15 +1111,15 @@ namespace PrilaTix
 
         internal void SecurityCheck_CSP_Policy_Mis_Configuration(ref List<Issue> IssueTracker, int _linkID, string _pageHeaderData, string _url)
         {
-            string ExtraInfoApplicationName = "X-Content-Security-Policy";
-            string ExtraInfoApplicationFoundValue = "";
+            string HeaderName = "X-Content-Security-Policy";
+            string HeaderValue = "";
             string issueDesc = "";
             Issue issueFound = null;
             Boolean isHeaderAvailable = false;
 
             try
             {
-                isHeaderAvailable = Util.GetHeaderValueFromHeaderTextCollection(_pageHeaderData, ExtraInfoApplicationName, out ExtraInfoApplicationFoundValue);
+                isHeaderAvailable = Util.GetHeaderValueFromHeaderTextCollection(_pageHeaderData, HeaderName, out HeaderValue);
 
                 // A missing CSP header is reported only for HTTPS URLs.
                 if (!isHeaderAvailable && _url.ToLower(CultureInfo.InvariantCulture).StartsWith("https"))
@@ -1143,9 +1143,9 @@ namespace PrilaTix
                 }
 
                 //Further check
-                if (isHeaderAvailable && ExtraInfoApplicationFoundValue.ToLower(CultureInfo.InvariantCulture).Contains("unsafe-inline") || ExtraInfoApplicationFoundValue.ToLower(CultureInfo.InvariantCulture).Contains("unsafe-eval"))
+                if (isHeaderAvailable && HeaderValue.ToLower(CultureInfo.InvariantCulture).Contains("unsafe-inline") || HeaderValue.ToLower(CultureInfo.InvariantCulture).Contains("unsafe-eval"))
                 {
-                    issueDesc = "Content security policy is defined using insecure method(s) 'unsafe-inline' or unsafe-eval; [X-Content-Security-Policy :" + ExtraInfoApplicationFoundValue + "]";
+                    issueDesc = "Content security policy is defined using insecure method(s) 'unsafe-inline' or unsafe-eval; [X-Content-Security-Policy :" + HeaderValue + "]";
 
                     issueFound = new Issue(
                         IssueTracker.Count + 1
@@ -1170,14 +1170,14 @@ namespace PrilaTix
 
         internal void ConsistencyCheck_ContentEncoding_Missing(ref List<Issue> IssueTracker, int _linkID, string _pageHeaderData, HtmlElementCollection _metaElements)
         {
-            string ExtraInfoApplicationName = "Content-Encoding";
+            string HeaderName = "Content-Encoding";
             string issueDesc = "";
             Issue issueFound = null;
-            string ExtraInfoApplicationFoundValue = "";
+            string HeaderValue = "";
 
             try
             {
-                if (!(Util.GetHeaderValueFromHeaderTextCollection(_pageHeaderData, ExtraInfoApplicationName, out ExtraInfoApplicationFoundValue)) || ExtraInfoApplicationFoundValue.Length == 0)
+                if (!(Util.GetHeaderValueFromHeaderTextCollection(_pageHeaderData, HeaderName, out HeaderValue)) || HeaderValue.Length == 0)
                 {
                     issueDesc = "Content-Encoding header is missing. If your website host static contents then you should enable HTTP compression by adding Content-Encoding header;";
                     issueFound = new Issue(
@@ -1199,7 +1199,7 @@ namespace PrilaTix
 
                     if (element != null)
                     {
-                        ExtraInfoApplicationFoundValue = element.GetAttribute("content");
+                        HeaderValue = element.GetAttribute("content");
                         issueFound = null;
                     }
                 }
@@ -1217,15 +1217,15 @@ namespace PrilaTix
 
         internal void ConsistencyCheck_CacheControl_Missing(ref List<Issue> IssueTracker, int _linkID, string _pageHeaderData, HtmlElementCollection _metaElements, string _linkURL)
         {
-            string ExtraInfoApplicationName = "Cache-Control";
+            string HeaderName = "Cache-Control";
             string issueDesc = "";
             Issue issueFound = null;
-            string ExtraInfoApplicationFoundValue = "";
+            string HeaderValue = "";
             string PragmaFoundValue = "";
 
             try
             {
-                if (!(Util.GetHeaderValueFromHeaderTextCollection(_pageHeaderData, ExtraInfoApplicationName, out ExtraInfoApplicationFoundValue)) || ExtraInfoApplicationFoundValue.Length == 0)
+                if (!(Util.GetHeaderValueFromHeaderTextCollection(_pageHeaderData, HeaderName, out HeaderValue)) || HeaderValue.Length == 0)
                 {
                     issueDesc = "Cache-Control header is missing. Please define Pragma or Cache-control header;";
 
@@ -1242,11 +1242,11 @@ namespace PrilaTix
                         , Rule_ID.Cache_Control_Not_Defined
                         );
 
-                    ExtraInfoApplicationName = "Pragma";
+                    HeaderName = "Pragma";
 
 
 
-                    if (Util.GetHeaderValueFromHeaderTextCollection(_pageHeaderData, ExtraInfoApplicationName, out PragmaFoundValue))
+                    if (Util.GetHeaderValueFromHeaderTextCollection(_pageHeaderData, HeaderName, out PragmaFoundValue))
                     {
                         issueFound = PragmaFoundValue.Length > 0 ? null : issueFound;
                         //If Pragma available then no need to yap
@@ -1257,7 +1257,7 @@ namespace PrilaTix
 
                         if (element != null)
                         {
-                            ExtraInfoApplicationFoundValue = element.GetAttribute("content");
+                            HeaderValue = element.GetAttribute("content");
                             issueFound = null;
                         }
                         else
@@ -1285,13 +1285,13 @@ namespace PrilaTix
                 {
                     issueDesc = "";
 
-                    if (String.IsNullOrEmpty(ExtraInfoApplicationFoundValue))
+                    if (String.IsNullOrEmpty(HeaderValue))
                     {
                         issueDesc = "For secure (HTTPS) requests Cache-Control should be defined and the value should be 'no-store';";
                     }
-                    else if (!ExtraInfoApplicationFoundValue.ToLower(CultureInfo.InvariantCulture).Contains("no-store"))
+                    else if (!HeaderValue.ToLower(CultureInfo.InvariantCulture).Contains("no-store"))
                     {
-                        issueDesc = "For secure (HTTPS) requests Cache-Control should be defined with value 'no-store'; [Cache-Control:" + ExtraInfoApplicationFoundValue + "]";
+                        issueDesc = "For secure (HTTPS) requests Cache-Control should be defined with value 'no-store'; [Cache-Control:" + HeaderValue + "]";
                     }
 
 
@@ -1320,20 +1320,20 @@ namespace PrilaTix
 
         internal void ConsistencyCheck_Warning_Header_Found(ref List<Issue> IssueTracker, int _linkID, string _pageHeaderData)
         {
-            string ExtraInfoApplicationName = "Warning";
-            string ExtraInfoApplicationFoundValue = "";
+            string HeaderName = "Warning";
+            string HeaderValue = "";
             string issueDesc = "";
             Issue issueFound = null;
 
             try
             {
                 // A Warning header with an empty value is ignored.
-                if (!(Util.GetHeaderValueFromHeaderTextCollection(_pageHeaderData, ExtraInfoApplicationName, out ExtraInfoApplicationFoundValue)) || ExtraInfoApplicationFoundValue.Length == 0)
+                if (!(Util.GetHeaderValueFromHeaderTextCollection(_pageHeaderData, HeaderName, out HeaderValue)) || HeaderValue.Length == 0)
                 {
                     return;
                 }
 
-                issueDesc = "Warning information identified in server response [" + ExtraInfoApplicationFoundValue + "]";
+                issueDesc = "Warning information identified in server response [" + HeaderValue + "]";
 
 
                 issueFound = new Issue(
