@@ -215,13 +215,13 @@ namespace PrilaTix
         {
             // Same local-copy pattern as the other raisers; subscriber exceptions are logged, not
             // rethrown.
-            EventHandler<CustomEventArgs<EventData_Page_Scan_Progress>> pwarning_handler = Page_Scan_Completed;
+            EventHandler<CustomEventArgs<EventData_Page_Scan_Progress>> handler = Page_Scan_Completed;
             try
             {
-                if (pwarning_handler != null)
+                if (handler != null)
                 {
                     // -- RAISING an EVENT --
-                    pwarning_handler(this, e);
+                    handler(this, e);
                 }
             }
             catch (Exception ex)
@@ -569,7 +569,7 @@ namespace PrilaTix
                 // -- # Run File Site HTTP command tests for robots.txt
                 Boolean _IsRobotsFileAccessible = false;
                 String _robotsFileLocationCandidate = this.SiteDomain + (this.SiteDomain.EndsWith("/") ? "" : "/") + "robots.txt";
-                Util.Is_File_Accessible(_robotsFileLocationCandidate, out _IsRobotsFileAccessible, 30000);
+                Util.Is_File_Accessible(_robotsFileLocationCandidate, out _IsRobotsFileAccessible, Util.WebRequest_OptimalTimeout);
                 theRulePlayer.ConsistencyCheck_Robot_File_Missing(ref this.IssueTracker, 0, _IsRobotsFileAccessible);
 
                 // -- Get meta reference
@@ -685,7 +685,7 @@ namespace PrilaTix
                             // then fires, and fires again below for internal pages.
                             if (this.AllowExternalDomains && _link.LinkDepth <= this.MaxLinkDepth)
                             {
-                                Util.CheckBrokenURLAndStatusCode(_link, _link.RefererURL, null, 30000);
+                                Util.CheckBrokenURLAndStatusCode(_link, _link.RefererURL, null, Util.WebRequest_OptimalTimeout);
                                 this.OnPage_Scan_Completed(new CustomEventArgs<EventData_Page_Scan_Progress>(_EventProgress));
                             }
 
@@ -1208,12 +1208,12 @@ namespace PrilaTix
                 String _submissionURLtoAsk
                     = "http://submissions.ask.com/ping?sitemap=" + _siteEscapedSiteMapURLName;
 
-                String sbTemp = "";
+                String _submissionStatus = "";
                 HttpStatusCode _siteSubmittedStatus = HttpStatusCode.Unused;
                 if (_submitOnGoogle)
                 {
                     _siteSubmittedStatus = Util.MakeAdhocWebRequest(_submissionURLtoGoogle);
-                    sbTemp = "Google.com Submission Status : " 
+                    _submissionStatus = "Google.com Submission Status : " 
                         + (_siteSubmittedStatus == HttpStatusCode.OK ? "Success" : "Failed!");
                 }
                 // Reset so Bing's status cannot be confused with Google's result.
@@ -1221,7 +1221,7 @@ namespace PrilaTix
                 if (_submitOnBing)
                 {
                     _siteSubmittedStatus = Util.MakeAdhocWebRequest(_submissionURLtoBing);
-                    sbTemp += System.Environment.NewLine + "Bing.com Submission Status : " 
+                    _submissionStatus += System.Environment.NewLine + "Bing.com Submission Status : " 
                         + (_siteSubmittedStatus == HttpStatusCode.OK ? "Success" : "Failed!");
                 }
 
@@ -1231,7 +1231,7 @@ namespace PrilaTix
                     license.PostUsageEventEx("SubmitSiteMapToSE", this.SiteDomain);
                 }
                 catch { }
-                return sbTemp;
+                return _submissionStatus;
             }
             catch (Exception e)
             { 
