@@ -177,18 +177,18 @@ namespace PrilaTix
                 PersistentSiteMap persistentSiteMap = (PersistentSiteMap)xmlSerializer.Deserialize(System.Xml.XmlReader.Create(fileStream, readerSettings));
 
                 //initialize site properties
-                _siteStructure.AllowBlockedDomains = (bool)persistentSiteMap.AllowBlockedDomains;
-                _siteStructure.AllowExternalDomains = (bool)persistentSiteMap.AllowExternalDomains;
-                _siteStructure.MaxLinksToCrawl = (Int32)persistentSiteMap.MaxLinksToCrawl;
-                _siteStructure.WebRequestTimeOut = (Int32)persistentSiteMap.WebRequestTimeOut;
-                _siteStructure.MaxURLInstanceToCrawl = (Int32)persistentSiteMap.MaxURLInstanceToCrawl;
+                _siteStructure.AllowBlockedDomains = persistentSiteMap.AllowBlockedDomains;
+                _siteStructure.AllowExternalDomains = persistentSiteMap.AllowExternalDomains;
+                _siteStructure.MaxLinksToCrawl = persistentSiteMap.MaxLinksToCrawl;
+                _siteStructure.WebRequestTimeOut = persistentSiteMap.WebRequestTimeOut;
+                _siteStructure.MaxURLInstanceToCrawl = persistentSiteMap.MaxURLInstanceToCrawl;
                 _siteStructure.SiteDomain = persistentSiteMap.SiteDomain;
                 _siteStructure.SiteMapWebLoaction = persistentSiteMap.SiteMapWebLoaction;
                 _siteStructure.SiteMapLocalFilePath = persistentSiteMap.SiteMapLocalFilePath;
-                _siteStructure.MaxLinksToCrawl = (Int32)persistentSiteMap.MaxLinksToCrawl;
+                _siteStructure.MaxLinksToCrawl = persistentSiteMap.MaxLinksToCrawl;
                 _siteStructure.HTTP_OPTIONS = persistentSiteMap.HTTP_OPTIONS;
-                _siteStructure.HTTP_OPTIONS_Allowed = (bool)persistentSiteMap.HTTP_OPTIONS_Allowed;
-                _siteStructure.MaxLinkDepth = (Int32)persistentSiteMap.MaxLinkDepth;
+                _siteStructure.HTTP_OPTIONS_Allowed = persistentSiteMap.HTTP_OPTIONS_Allowed;
+                _siteStructure.MaxLinkDepth = persistentSiteMap.MaxLinkDepth;
                 _siteStructure.IssueTracker = persistentSiteMap.IssueTracker;
 
                 _siteStructure.IndexingErrors = new List<string>(persistentSiteMap.IndexingErrors.Count());
@@ -208,7 +208,7 @@ namespace PrilaTix
                 }
 
                 // Gives each link its list position as its value, counting from 0.
-                int indexingId = (int)0;
+                int indexingId = 0;
                 _siteStructure.AllLinks_WithoutQS = new Dictionary<string, int>(persistentSiteMap.AllLinks_WithoutQS.Count());
                 foreach (string link in persistentSiteMap.AllLinks_WithoutQS)
                 {
