@@ -230,28 +230,28 @@ namespace PrilaTix.UserControls
                 else 
                     domainSummary.Add(sDomain, 1);
 
-                List<LinkTree> tempLL = null;
+                List<LinkTree> domainLinks = null;
 
                 if (LinksByDomain_List.ContainsKey(sDomain))
-                    tempLL = LinksByDomain_List[sDomain];
+                    domainLinks = LinksByDomain_List[sDomain];
 
-                if (tempLL == null)
+                if (domainLinks == null)
                 {
-                    tempLL = new List<LinkTree>();
-                    tempLL.Add(sLink.Value);
-                    LinksByDomain_List.Add(sDomain, tempLL);
+                    domainLinks = new List<LinkTree>();
+                    domainLinks.Add(sLink.Value);
+                    LinksByDomain_List.Add(sDomain, domainLinks);
                 }
-                else if (!tempLL.Contains(sLink.Value))
+                else if (!domainLinks.Contains(sLink.Value))
                 {
-                    tempLL.Add(sLink.Value);
+                    domainLinks.Add(sLink.Value);
                 }
             }
 
             domainSummary = domainSummary.OrderBy(d => d.Key).ToDictionary(d => d.Key, d => d.Value);
             string keyText = node_DirectoryPath.Text.ToLowerInvariant();
             string itemText = "";
-            int SiteLinks_DumpLimitedTo10 = 2;
-            int SiteLinks_DumpLimitedTo10_Counter = 0;
+            int DemoMode_EmailLimit = 2;
+            int DemoMode_EmailCounter = 0;
 
             // Keys are classified in this order: site-root prefix, then "mailto:", then "file:",
             // and anything else counts as an outside host. The prefix test alone decides root
@@ -279,7 +279,7 @@ namespace PrilaTix.UserControls
                         node_LinkItem.ForeColor = System.Drawing.Color.Black;
                         node_LinkItem.Tag = ds;
                     }
-                    else if (SiteLinks_DumpLimitedTo10_Counter++ <= SiteLinks_DumpLimitedTo10)
+                    else if (DemoMode_EmailCounter++ <= DemoMode_EmailLimit)
                     {
                         node_LinkItem = node_ExternalResources_EmailID.Nodes.Add(ds, ds + " (" + domainSummary[ds].ToString() + ")");
                         node_LinkItem.ForeColor = System.Drawing.Color.Black;
@@ -308,7 +308,6 @@ namespace PrilaTix.UserControls
             
             foreach (KeyValuePair<string, CExternalContent> EC in SS.ExternalResources_Scripts) 
             {
-                int parentsCount = EC.Value.GetParentLinksCount();
                 node_LinkItem = node_ExternalResources_JS.Nodes.Add(EC.Key);
                 node_LinkItem.ForeColor = node_ExternalResources_JS.ForeColor;
                 node_LinkItem.Tag = EC.Key;
@@ -316,7 +315,6 @@ namespace PrilaTix.UserControls
 
             foreach (KeyValuePair<string, CExternalContent> EC in SS.ExternalResources_CSSLink)
             {
-                int parentsCount = EC.Value.GetParentLinksCount();
                 node_LinkItem = node_ExternalResources_CSS.Nodes.Add(EC.Key);
                 node_LinkItem.ForeColor = node_ExternalResources_CSS.ForeColor;
                 node_LinkItem.Tag = EC.Key;
@@ -324,7 +322,6 @@ namespace PrilaTix.UserControls
 
             foreach (KeyValuePair<string, CExternalContent> EC in SS.ExternalResources_IMG)
             {
-                int parentsCount = EC.Value.GetParentLinksCount();
                 node_LinkItem = node_ExternalResources_Images.Nodes.Add(EC.Key);
                 node_LinkItem.ForeColor = node_ExternalResources_Images.ForeColor;
                 node_LinkItem.Tag = EC.Key;
@@ -454,11 +451,11 @@ namespace PrilaTix.UserControls
                     return;
                 }
 
-                string Text = _selectedTreeItem_Tag.ToLowerInvariant().Trim();
+                string selectedKey = _selectedTreeItem_Tag.ToLowerInvariant().Trim();
                 string TargetCount = Program.AppDataStore.SS.ExternalResources_MasterList.Keys.Count.ToString();
                 int Counter = 0;
 
-                foreach (string cc in Program.AppDataStore.SS.ExternalResources_MasterList.Keys)
+                foreach (string resourceKey in Program.AppDataStore.SS.ExternalResources_MasterList.Keys)
                 {
                     // The cap limits rows shown; Counter counts keys scanned, of every type, for
                     // the status text only.
@@ -466,14 +463,14 @@ namespace PrilaTix.UserControls
                         break;
                     Status = "Scanning item..." + Counter++.ToString() + "/ " + TargetCount;
                     Application.DoEvents();
-                    exContent = Program.AppDataStore.SS.ExternalResources_MasterList[cc];
+                    exContent = Program.AppDataStore.SS.ExternalResources_MasterList[resourceKey];
 
                     if (exContent.ResourseType != _resourceType)
                         continue;
 
                     // A category node lists every resource of the type. A child node lists only
                     // resources whose URI passes the domain comparison against the child's key.
-                    if (isExternalRes || RulePlayer.Check_If_URI_Domain_Is_Same( Text,exContent.URI.ToLowerInvariant()) )
+                    if (isExternalRes || RulePlayer.Check_If_URI_Domain_Is_Same( selectedKey,exContent.URI.ToLowerInvariant()) )
                     {
                         actualURL = UtilS.Trim_ProtocolText(exContent.URI);
                         lvItem = new ListViewItem();
@@ -683,8 +680,8 @@ namespace PrilaTix.UserControls
 
         private void LinkProfile_ShowLinkParents()
         {
-            int tempInt = 0;
-            int monitorCounter = 0;
+            int parentLinkID = 0;
+            int listedCount = 0;
             int LinkID = 0;
             
             try
@@ -745,7 +742,7 @@ namespace PrilaTix.UserControls
                 {
                     try
                     {
-                        tempInt = Convert.ToInt32(s);
+                        parentLinkID = Convert.ToInt32(s);
                     }
                     catch { continue; }
 
@@ -753,16 +750,16 @@ namespace PrilaTix.UserControls
                     // matching LinkID, so the cost grows as parents times links.
                     foreach (LinkTree idxLK in Program.AppDataStore.SS.SiteLinks.Values)
                     {
-                        if (idxLK.LinkID == tempInt)
+                        if (idxLK.LinkID == parentLinkID)
                         {
                             sb.AppendLine(idxLK.URL);
-                            monitorCounter++;
+                            listedCount++;
                         }
-                        if (monitorCounter >= MAX_ItemsToDisplayIn_LowerSection)
+                        if (listedCount >= MAX_ItemsToDisplayIn_LowerSection)
                             break;
                     }
 
-                    if (monitorCounter >= MAX_ItemsToDisplayIn_LowerSection) break;
+                    if (listedCount >= MAX_ItemsToDisplayIn_LowerSection) break;
                 }
 
                 // SuspendLayout is paired with ResumeLayout in finally, so layout resumes even
@@ -783,7 +780,7 @@ namespace PrilaTix.UserControls
 
         private void LinkProfile_ShowLinkParents_ExternalResource()
         {
-            int tempInt = 0;
+            int parentLinkID = 0;
             try
             {
                 StringBuilder sb = new StringBuilder();
@@ -808,21 +805,21 @@ namespace PrilaTix.UserControls
                 string[] tempLinkStrings = LinkIDs.Split(new string[] { "|" }, StringSplitOptions.RemoveEmptyEntries);
                 
                 int MAX_ItemsToDisplayIn_LowerSection = Convert.ToInt32(nudMaxLinkToDisplay_BottomSection.Value);
-                int monitorCounter = 0;
+                int listedCount = 0;
 
                 foreach (string s in tempLinkStrings)
                 {
                     try
-                    { tempInt = Convert.ToInt32(s); }
-                    catch { tempInt = -1; }
+                    { parentLinkID = Convert.ToInt32(s); }
+                    catch { parentLinkID = -1; }
                     
-                    if (Program.AppDataStore.SS.SiteLinks.ContainsKey(tempInt))
+                    if (Program.AppDataStore.SS.SiteLinks.ContainsKey(parentLinkID))
                     {
-                        sb.AppendLine(Program.AppDataStore.SS.SiteLinks[tempInt].URL);
+                        sb.AppendLine(Program.AppDataStore.SS.SiteLinks[parentLinkID].URL);
 
                         // The URL is appended before the pre-increment test, so a limit of 200
                         // stops after the 200th line.
-                        if (++monitorCounter >= MAX_ItemsToDisplayIn_LowerSection)
+                        if (++listedCount >= MAX_ItemsToDisplayIn_LowerSection)
                             break;
                     }
                 }
@@ -858,7 +855,7 @@ namespace PrilaTix.UserControls
                 object itemTag = LinkProfile_lvLinkListMain.SelectedItems[0].Tag;
                 if (itemTag == null) return;
 
-                int tempInt = -1;
+                int selectedLinkID = -1;
                 LinkTree lt = null;
 
                 try
@@ -866,8 +863,8 @@ namespace PrilaTix.UserControls
                     // A "|" list Tag from an external resource row fails the conversion, so lt
                     // stays null. Outside the debugger the method then shows the no-child message
                     // and does not scan.
-                    tempInt = Convert.ToInt32(itemTag);
-                    lt = Program.AppDataStore.SS.SiteLinks[tempInt];
+                    selectedLinkID = Convert.ToInt32(itemTag);
+                    lt = Program.AppDataStore.SS.SiteLinks[selectedLinkID];
                 }
                 catch 
                 { }
@@ -886,19 +883,19 @@ namespace PrilaTix.UserControls
                 LinkIDs = itemTag.ToString().Trim();
 
                 int MAX_ItemsToDisplayIn_LowerSection = Convert.ToInt32(nudMaxLinkToDisplay_BottomSection.Value);
-                int monitorCounter = 0;
+                int listedCount = 0;
 
                 foreach (LinkTree LT in Program.AppDataStore.SS.SiteLinks.Values)
                 {
                     if (String.IsNullOrEmpty(LT.ParentsID)) continue;
-                    if (monitorCounter >= MAX_ItemsToDisplayIn_LowerSection) break;
+                    if (listedCount >= MAX_ItemsToDisplayIn_LowerSection) break;
                     // Children are found by scanning every link whose ParentsID, with spaces
                     // removed, holds the selected ID as a whole "|" entry. The cost is therefore
                     // one full pass over SiteLinks per request.
                     if ((LT.ParentsID.Replace(" ", "") + "|").Contains("|" + LinkIDs + "|"))
                     {
                         sb.AppendLine(LT.URL);
-                        monitorCounter++;
+                        listedCount++;
                     }
                 }
 
