@@ -294,7 +294,7 @@ namespace PrilaTix
 
             string _cookieName = String.Empty;
             string _cookieValue = String.Empty;
-            string _cookieExp = String.Empty;
+            string _setCookieValue = String.Empty;
             string _cookieDomain = String.Empty;
             string _cookiePath = String.Empty;
             bool _httpOnly = false, _secure = false;
@@ -311,18 +311,18 @@ namespace PrilaTix
                 {
                     if (key.ToLowerInvariant() == "set-cookie" && !String.IsNullOrEmpty(_nameValCol[key]))
                     {
-                        _cookieExp = _nameValCol[key];
+                        _setCookieValue = _nameValCol[key];
 
                         // Any Set-Cookie value that contains a comma is skipped entirely. This
                         // includes a single cookie whose expires attribute carries a date like
                         // "Wed, 01 Jan ...". Those headers are not added to _invalidCookieHeaders
                         // either.
-                        if (!_cookieExp.Contains(",") && _cookieExp.Contains("="))
+                        if (!_setCookieValue.Contains(",") && _setCookieValue.Contains("="))
                         {
                             // The name is everything before the first '='. The value runs to the
                             // first ';', so "a=b=c; path=/" gives name "a" and value "b=c".
-                            _cookieName = _cookieExp.Substring(0, _cookieExp.IndexOf('='));
-                            _cookieValue = _cookieExp.Substring(_cookieName.Length + 1);
+                            _cookieName = _setCookieValue.Substring(0, _setCookieValue.IndexOf('='));
+                            _cookieValue = _setCookieValue.Substring(_cookieName.Length + 1);
                             if (_cookieValue.Contains(";"))
                             {
                                 _cookieValue = _cookieValue.Substring(0, _cookieValue.IndexOf(';')).Replace(";", "");
@@ -330,16 +330,16 @@ namespace PrilaTix
                             // Spaces are stripped before matching, so "; HttpOnly" and ";httponly"
                             // both match. This is a substring test: an attribute such as
                             // ";securex" would also set _secure.
-                            _httpOnly = (_cookieExp.ToLowerInvariant().Replace(" ", "").Contains(";httponly"));
-                            _secure = (_cookieExp.ToLowerInvariant().Replace(" ", "").Contains(";secure"));
+                            _httpOnly = (_setCookieValue.ToLowerInvariant().Replace(" ", "").Contains(";httponly"));
+                            _secure = (_setCookieValue.ToLowerInvariant().Replace(" ", "").Contains(";secure"));
 
                             _cookieDomain = String.Empty;
-                            if (_cookieExp.ToLowerInvariant().Replace(" ", "").Contains(";domain="))
+                            if (_setCookieValue.ToLowerInvariant().Replace(" ", "").Contains(";domain="))
                             {
                                 // Domain and path are taken from the lowercased, space-stripped
                                 // header. The original casing of these attributes is not
                                 // preserved.
-                                _cookieDomain = _cookieExp.ToLowerInvariant().Replace(" ", "");
+                                _cookieDomain = _setCookieValue.ToLowerInvariant().Replace(" ", "");
                                 _cookieDomain = _cookieDomain.Substring(_cookieDomain.IndexOf(";domain=")).Replace(";domain=", "");
 
                                 if (_cookieDomain.Contains(";"))
@@ -349,9 +349,9 @@ namespace PrilaTix
                             }
 
                             _cookiePath = String.Empty;
-                            if (_cookieExp.ToLowerInvariant().Replace(" ", "").Contains(";path="))
+                            if (_setCookieValue.ToLowerInvariant().Replace(" ", "").Contains(";path="))
                             {
-                                _cookiePath = _cookieExp.ToLowerInvariant().Replace(" ", "");
+                                _cookiePath = _setCookieValue.ToLowerInvariant().Replace(" ", "");
                                 _cookiePath = _cookiePath.Substring(_cookiePath.IndexOf(";path=")).Replace(";path=", "");
                                 if (_cookiePath.Contains(";"))
                                 {
@@ -759,13 +759,13 @@ namespace PrilaTix
             StringCollection _outCol = new StringCollection();
             // Case-insensitive mode lowercases the text once, and each word is lowercased per
             // test. The words are added to the output in their original casing.
-            string _mainText2 = _caseSensitive ? _mainText : _mainText.ToLowerInvariant();
+            string _caseMatchedText = _caseSensitive ? _mainText : _mainText.ToLowerInvariant();
 
             foreach (string word in lookupwords)
             {
                 if (!_caseSensitive)
                 {
-                    if (_mainText2.Contains(word.ToLowerInvariant()))
+                    if (_caseMatchedText.Contains(word.ToLowerInvariant()))
                     {
                         _outCol.Add(word);
                         // Every match gets a trailing delimiter, so "a;b;" has a final ';'. No
@@ -775,7 +775,7 @@ namespace PrilaTix
                 }
                 else
                 {
-                    if (_mainText2.Contains(word))
+                    if (_caseMatchedText.Contains(word))
                     {
                         _outCol.Add(word);
                         _csvMatchingInvalidExpression += word + _invalidExpressionDelimiterForOutputString;
@@ -791,13 +791,13 @@ namespace PrilaTix
             _csvMatchingInvalidExpression = string.Empty;
 
             StringCollection _outCol = new StringCollection();
-            string _mainText2 = _caseSensitive ? _mainText : _mainText.ToLowerInvariant();
+            string _caseMatchedText = _caseSensitive ? _mainText : _mainText.ToLowerInvariant();
 
             foreach (string word in lookupwords)
             {
                 if (!_caseSensitive)
                 {
-                    if (_mainText2.Contains(word.ToLowerInvariant()))
+                    if (_caseMatchedText.Contains(word.ToLowerInvariant()))
                     {
                         _outCol.Add(word);
                         // Same matching rules as the string[] overload. Duplicate words in the
@@ -807,7 +807,7 @@ namespace PrilaTix
                 }
                 else
                 {
-                    if (_mainText2.Contains(word))
+                    if (_caseMatchedText.Contains(word))
                     {
                         _outCol.Add(word);
                         _csvMatchingInvalidExpression += word + _invalidExpressionDelimiterForOutputString;
@@ -828,13 +828,13 @@ namespace PrilaTix
             StringCollection _outCol = new StringCollection();
             // The result is the inverse of the match test. An empty lookup word is always
             // contained, so it is never reported missing.
-            string _mainText2 = _caseSensitive ? _mainText : _mainText.ToLowerInvariant();
+            string _caseMatchedText = _caseSensitive ? _mainText : _mainText.ToLowerInvariant();
 
             foreach (string word in lookupwords)
             {
                 if (!_caseSensitive)
                 {
-                    if (!_mainText2.Contains(word.ToLowerInvariant()))
+                    if (!_caseMatchedText.Contains(word.ToLowerInvariant()))
                     {
                         _outCol.Add(word);
                         _csvMissingExpression += word + _missingExpressionDelimiterForOutputString;
@@ -842,7 +842,7 @@ namespace PrilaTix
                 }
                 else
                 {
-                    if (!_mainText2.Contains(word))
+                    if (!_caseMatchedText.Contains(word))
                     {
                         _outCol.Add(word);
                         _csvMissingExpression += word + _missingExpressionDelimiterForOutputString;
@@ -1706,28 +1706,28 @@ namespace PrilaTix
 
             try
             {
-                SaveFileDialog _saveFileDialog1 = new SaveFileDialog();
+                SaveFileDialog _saveFileDialog = new SaveFileDialog();
 
                 if (_defaultFileName.Length > 0)
                 {
-                    _saveFileDialog1.FileName = _defaultFileName;
+                    _saveFileDialog.FileName = _defaultFileName;
                 }
-                _saveFileDialog1.Filter = _filter;
-                _saveFileDialog1.FilterIndex = _filterIndex;
-                _saveFileDialog1.Title = _title;
-                _saveFileDialog1.RestoreDirectory = true;
+                _saveFileDialog.Filter = _filter;
+                _saveFileDialog.FilterIndex = _filterIndex;
+                _saveFileDialog.Title = _title;
+                _saveFileDialog.RestoreDirectory = true;
                 // OverwritePrompt asks before replacing an existing file. An empty return means
                 // cancel or error.
-                _saveFileDialog1.OverwritePrompt = true;
-                _saveFileDialog1.CheckPathExists = true;
-                _saveFileDialog1.ValidateNames = true;
-                _saveFileDialog1.DefaultExt = _defaultFileExt;
+                _saveFileDialog.OverwritePrompt = true;
+                _saveFileDialog.CheckPathExists = true;
+                _saveFileDialog.ValidateNames = true;
+                _saveFileDialog.DefaultExt = _defaultFileExt;
 
-                if (_saveFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                if (_saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    _retFilename = _saveFileDialog1.FileName;
+                    _retFilename = _saveFileDialog.FileName;
                 }
-                _saveFileDialog1 = null;
+                _saveFileDialog = null;
             }
             catch (Exception ex)
             {
@@ -1925,7 +1925,7 @@ namespace PrilaTix
                 if (_textToSearchIn == null || _textToSearchIn.Length == 0) return _matchedResults;
                 bool _firstRecord = false;
                 string _pattern = string.Empty;
-                List<string> _tInternalCol = null;
+                List<string> _matchedLines = null;
 
                 foreach (string _searchFor in _wordsToSearchFor)
                 {
@@ -1948,9 +1948,9 @@ namespace PrilaTix
                             }
                             else
                             {
-                                _tInternalCol = new List<string>();
-                                _tInternalCol.Add(_main);
-                                _matchedResults.Add(_searchFor, _tInternalCol);
+                                _matchedLines = new List<string>();
+                                _matchedLines.Add(_main);
+                                _matchedResults.Add(_searchFor, _matchedLines);
                                 _firstRecord = true;
                             }
                         }
