@@ -2074,5 +2074,3 @@ namespace PrilaTix
         }
     }
 }
-
-namespace PrilaTix.Utility { }
