@@ -188,7 +188,7 @@ namespace PrilaTix
             try
             {
                 long CheckByte = 0;
-                long Flag = 0;
+                long DigitIndex = 0;
 
                 long _HashLong = Convert.ToInt64(_HashNum);
                 if (_HashLong< 0)
@@ -209,22 +209,22 @@ namespace PrilaTix
                     long CharByte = Convert.ToInt64(CharAt.ToString());
 
 
-                    if (1 == (Flag % 2))
+                    if (1 == (DigitIndex % 2))
                     {
                         CharByte += CharByte;
                         CharByte = (CharByte / 10) + (CharByte % 10);
                     }
                     CheckByte += CharByte;
-                    Flag++;
+                    DigitIndex++;
                 }
                 CheckByte %= 10;
 
-                // After the loop Flag equals the digit count, so the halving applies only to an
+                // After the loop DigitIndex equals the digit count, so the halving applies only to an
                 // odd digit count with an odd check digit.
                 if (0 != CheckByte)
                 {
                     CheckByte = 10 - CheckByte;
-                    if (1 == (Flag % 2))
+                    if (1 == (DigitIndex % 2))
                     {
                         if (1 == (CheckByte % 2))
                         {

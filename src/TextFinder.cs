@@ -223,7 +223,7 @@ namespace PrilaTix
             string aLine = "";
             string aWord = "";
 
-            int newIntCount;
+            int wordKey;
 
             if (this.targetArray.Count == 1)
             {
@@ -296,10 +296,10 @@ namespace PrilaTix
                             if (duplicateCount >= (_duplicatePhrasedensity - 1))
                             {
                                 aLine = "";
-                                for (newIntCount = item - duplicateCount; newIntCount <= item; newIntCount++)
+                                for (wordKey = item - duplicateCount; wordKey <= item; wordKey++)
                                 {
                                     aWord = "";
-                                    this.sourceArray.TryGetValue(newIntCount, out aWord);
+                                    this.sourceArray.TryGetValue(wordKey, out aWord);
                                     // Phrases built in this loop end with a trailing space.
                                     aLine = aLine + aWord + " ";
                                 }

@@ -28,7 +28,6 @@ namespace PrilaTix
         internal static Dictionary<string, HtmlElement> __ElementsWithIDorName;
 
         private static HtmlDocument objHtmlDocument;
-        private static HtmlElementCollection objHTMLElementsAll;
         internal static HtmlDocument _HtmlDocument
         {
             get { return objHtmlDocument; }
