@@ -54,7 +54,7 @@ namespace Mono.WebKit
         public IElement DocumentElement => Wrap(page.DocumentNode.Element("html") ?? page.DocumentNode);
         public IElement Body => Wrap(page.DocumentNode.SelectSingleNode("//body"));
         public IElement GetElementById(string id) => Wrap(page.GetElementbyId(id));
-        public IElementCollection GetElementsByTagName(string id) => new Elements(this, page.DocumentNode.Descendants(id.ToLowerInvariant()));
+        public IElementCollection GetElementsByTagName(string tagName) => new Elements(this, page.DocumentNode.Descendants(tagName.ToLowerInvariant()));
         public IElementCollection Links => Find(n => (n.Name == "a" || n.Name == "area") && n.Attributes.Contains("href"));
         public IElementCollection Images => Find(n => n.Name == "img");
         public IElementCollection Forms => Find(n => n.Name == "form");

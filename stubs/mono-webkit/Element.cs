@@ -74,7 +74,7 @@ namespace Mono.WebKit
         }
 
         public IElementCollection All => new Elements(owner, node.Descendants());
-        public IElementCollection GetElementsByTagName(string id) => new Elements(owner, node.Descendants(id.ToLowerInvariant()));
+        public IElementCollection GetElementsByTagName(string tagName) => new Elements(owner, node.Descendants(tagName.ToLowerInvariant()));
 
         public IElement AppendChild(IElement child) { throw new NotSupportedException(); }
         public void Blur() { throw new NotSupportedException(); }
