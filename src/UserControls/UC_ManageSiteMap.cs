@@ -21,7 +21,7 @@ namespace PrilaTix.UserControls
         private Panel panelBottomSection;
         private UC_SectionHeader SectionHeader;
         private PictureBox pbBlue;
-        private PictureBox pbGreen;
+        private PictureBox pbBottomSectionBar;
         private CheckBox SiteMap_chkExcludeBrokenLinks;
         private Label lbl_SubmitSiteMap_SitemapLocalFilePath;
         private CheckBox chkIncludeLMDateInSiteMap;
@@ -98,7 +98,7 @@ namespace PrilaTix.UserControls
             txtFTPPassword = new TextBox();
             txtFTPUserName = new TextBox();
             cmdUploadFile = new UC_CommandButton();
-            pbGreen = new PictureBox();
+            pbBottomSectionBar = new PictureBox();
             var lblGenerateSMap = new Label();
             var pictureBox4 = new PictureBox();
             var label1 = new Label();
@@ -115,7 +115,7 @@ namespace PrilaTix.UserControls
             ((ISupportInitialize)pbBlue).BeginInit();
             panelMidArea.SuspendLayout();
             panelBottomSection.SuspendLayout();
-            ((ISupportInitialize)pbGreen).BeginInit();
+            ((ISupportInitialize)pbBottomSectionBar).BeginInit();
             SuspendLayout();
 
             lblGenerateSMap.Font = new Font("Calibri", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -422,7 +422,7 @@ namespace PrilaTix.UserControls
             panelBottomSection.Controls.Add(txtFTPLocation_for_FileUpload);
             panelBottomSection.Controls.Add(label2);
             panelBottomSection.Controls.Add(pictureBox1);
-            panelBottomSection.Controls.Add(pbGreen);
+            panelBottomSection.Controls.Add(pbBottomSectionBar);
             panelBottomSection.Dock = DockStyle.Top;
             panelBottomSection.Location = new Point(0, 175);
             panelBottomSection.Name = "panelBottomSection";
@@ -465,13 +465,13 @@ namespace PrilaTix.UserControls
             cmdUploadFile.TabIndex = 5;
             cmdUploadFile.Click += cmdUploadFile_Click;
 
-            pbGreen.BackColor = Color.SkyBlue;
-            pbGreen.Dock = DockStyle.Bottom;
-            pbGreen.Location = new Point(0, 192);
-            pbGreen.Name = "pbGreen";
-            pbGreen.Size = new Size(1000, 4);
-            pbGreen.TabIndex = 68;
-            pbGreen.TabStop = false;
+            pbBottomSectionBar.BackColor = Color.SkyBlue;
+            pbBottomSectionBar.Dock = DockStyle.Bottom;
+            pbBottomSectionBar.Location = new Point(0, 192);
+            pbBottomSectionBar.Name = "pbBottomSectionBar";
+            pbBottomSectionBar.Size = new Size(1000, 4);
+            pbBottomSectionBar.TabIndex = 68;
+            pbBottomSectionBar.TabStop = false;
 
             AutoScaleDimensions = new SizeF(6F, 14F);
             AutoScaleMode = AutoScaleMode.Font;
@@ -492,7 +492,7 @@ namespace PrilaTix.UserControls
             panelMidArea.PerformLayout();
             panelBottomSection.ResumeLayout(false);
             panelBottomSection.PerformLayout();
-            ((ISupportInitialize)pbGreen).EndInit();
+            ((ISupportInitialize)pbBottomSectionBar).EndInit();
             ResumeLayout(false);
         }
 
