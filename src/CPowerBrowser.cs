@@ -151,8 +151,8 @@ namespace PrilaTix
         {
             try
             {
-                StringBuilder s = new StringBuilder();
-                StringBuilder s2 = new StringBuilder();
+                StringBuilder filledFields = new StringBuilder();
+                StringBuilder emptyFields = new StringBuilder();
                 
                 string VIEWSTATE = "";
                 string EVENTVALIDATION = "";                
@@ -205,11 +205,11 @@ namespace PrilaTix
                                 // a name or id, and fields with neither are dropped.
                                 if ( _value.Length>0)
                                 {
-                                    s.AppendLine((elem.Name.Length > 0 ? elem.Name : elem.Id) + ": " + _value);
+                                    filledFields.AppendLine((elem.Name.Length > 0 ? elem.Name : elem.Id) + ": " + _value);
                                 }
                                 else if (elem.Name.Length>0 || elem.Id.Length>0)
                                 {                                    
-                                    s2.AppendLine((elem.Name.Length > 0 ? elem.Name : elem.Id) + ": ");
+                                    emptyFields.AppendLine((elem.Name.Length > 0 ? elem.Name : elem.Id) + ": ");
                                 }
                             }
                         }
@@ -227,7 +227,7 @@ namespace PrilaTix
 
                 
                 InsiderView_URL.Text = "URL: " + webBrowser.Url.ToString();
-                txtHiddenFields.Text = "List of hidden fields: " + Environment.NewLine + "=================" + Environment.NewLine + Environment.NewLine + s.ToString() + Environment.NewLine + s2.ToString();
+                txtHiddenFields.Text = "List of hidden fields: " + Environment.NewLine + "=================" + Environment.NewLine + Environment.NewLine + filledFields.ToString() + Environment.NewLine + emptyFields.ToString();
                 
 
                 if( EVENTVALIDATION.Length>0)
