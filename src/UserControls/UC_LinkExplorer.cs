@@ -250,8 +250,8 @@ namespace PrilaTix.UserControls
             domainSummary = domainSummary.OrderBy(d => d.Key).ToDictionary(d => d.Key, d => d.Value);
             string keyText = node_DirectoryPath.Text.ToLowerInvariant();
             string itemText = "";
-            int DemoMode_EmailLimit = 2;
-            int DemoMode_EmailCounter = 0;
+            int SiteLinks_DumpLimitedTo10 = 2;
+            int SiteLinks_DumpLimitedTo10_Counter = 0;
 
             // Keys are classified in this order: site-root prefix, then "mailto:", then "file:",
             // and anything else counts as an outside host. The prefix test alone decides root
@@ -279,7 +279,7 @@ namespace PrilaTix.UserControls
                         node_LinkItem.ForeColor = System.Drawing.Color.Black;
                         node_LinkItem.Tag = ds;
                     }
-                    else if (DemoMode_EmailCounter++ <= DemoMode_EmailLimit)
+                    else if (SiteLinks_DumpLimitedTo10_Counter++ <= SiteLinks_DumpLimitedTo10)
                     {
                         node_LinkItem = node_ExternalResources_EmailID.Nodes.Add(ds, ds + " (" + domainSummary[ds].ToString() + ")");
                         node_LinkItem.ForeColor = System.Drawing.Color.Black;
