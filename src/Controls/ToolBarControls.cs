@@ -209,7 +209,7 @@ namespace PrilaTix.Controls
                 if (this.AutoRemoveParentToolbar == true && firstTimeLoad == true)
                 {
                     firstTimeLoad = false;
-                    Form ctrParentForm = (Form)this.FindForm();
+                    Form ctrParentForm = this.FindForm();
                     if (ctrParentForm != null)
                     {
                         Util.Assert((ctrParentForm.Text.Length > 0), ctrParentForm.GetType().ToString() + " is using the custom control box but title is not empty");    

@@ -53,7 +53,7 @@ namespace PrilaTix.UserControls
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Transparent;
-            this.BackgroundImage = ((System.Drawing.Image)(global::PrilaTix.Properties.Resources.BtnOnStart));
+            this.BackgroundImage = global::PrilaTix.Properties.Resources.BtnOnStart;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.Controls.Add(this.lblText);
             this.Name = "UC_CommandButton";

@@ -67,7 +67,7 @@ namespace PrilaTix.UserControls
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Transparent;
-            this.BackgroundImage = ((System.Drawing.Image)(global::PrilaTix.Properties.Resources.BlueBarLong));
+            this.BackgroundImage = global::PrilaTix.Properties.Resources.BlueBarLong;
             this.Controls.Add(this.lblHeaderText);
             this.Font = new System.Drawing.Font("Calibri", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.Name = "UC_SectionHeader";
@@ -166,7 +166,7 @@ namespace PrilaTix.UserControls
         /// <summary>
         /// Matches the label's designer font size, so X leaves the size unchanged.
         /// </summary>
-        private float _defaultFontSize = Convert.ToSingle(11.25);
+        private float _defaultFontSize = 11.25F;
 
         public void UC_SectionHeader_Load(object sender, EventArgs e)
         {
