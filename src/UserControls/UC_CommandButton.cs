@@ -65,24 +65,17 @@ namespace PrilaTix.UserControls
         #endregion
 
         #region Code
-        private EventHandler cm;
         /// <summary>
-        /// Hides Control.Click. Handlers are kept in cm, and OnClick invokes only these.
+        /// Hides Control.Click. OnClick invokes only the handlers added here.
         /// </summary>
-        public event EventHandler Click
-        {
-            // Lock-free add and remove: each retries until no other thread has replaced cm between
-            // the read and the swap.
-            add { EventHandler _oldCm; EventHandler _curCm = cm; do { _oldCm = _curCm; EventHandler _newCm = (EventHandler)System.Delegate.Combine(_oldCm, value); _curCm = System.Threading.Interlocked.CompareExchange<EventHandler>(ref cm, _newCm, _oldCm); } while (_curCm != _oldCm); }
-            remove { EventHandler _oldCm; EventHandler _curCm = cm; do { _oldCm = _curCm; EventHandler _newCm = (EventHandler)System.Delegate.Remove(_oldCm, value); _curCm = System.Threading.Interlocked.CompareExchange<EventHandler>(ref cm, _newCm, _oldCm); } while (_curCm != _oldCm); }
-        }
+        public event EventHandler Click;
 
         protected override void OnClick(EventArgs e)
         {
-            // cm is null while nothing is subscribed.
-            if (cm != null)
+            // Click is null while nothing is subscribed.
+            if (Click != null)
             {
-                cm(this, e);
+                Click(this, e);
             }
         }
 
