@@ -118,10 +118,10 @@ namespace PrilaTix.UserControls
 			try
 			{
 				// ShowDialog blocks until the browser window closes, with this bar as owner.
-				CPowerBrowser objUC = new CPowerBrowser();
-				objUC.ShowInTaskbar = false;
-				objUC.ShowDialog(this);
-				objUC.Dispose();
+				CPowerBrowser objBrowser = new CPowerBrowser();
+				objBrowser.ShowInTaskbar = false;
+				objBrowser.ShowDialog(this);
+				objBrowser.Dispose();
 			}
 			catch (Exception objException)
 			{

@@ -118,8 +118,8 @@ namespace PrilaTix.UserControls
 
                 lblHeaderText.Font = _newFont;
             }
-            catch (Exception _L01Exception)
-            { Util.Assert(true, _L01Exception.Message); }
+            catch (Exception ex)
+            { Util.Assert(true, ex.Message); }
         }
 
         /// <summary>
