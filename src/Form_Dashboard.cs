@@ -106,10 +106,9 @@ namespace PrilaTix
 
       //Initial site profile population binding.
       cboSiteProfile.Items.Clear();
-      // If SS is null this throws before Items.Clear, so the combo keeps its designer placeholder
-      // item; the catch only asserts, and the finally still sets "Ready".
-      string siteDomain = ssp.SiteDomain;
-      cboSiteProfile.Items.Add(siteDomain);
+      // If SS is null this throws after Items.Clear, so the combo is left empty; the catch only
+      // asserts, and the finally still sets "Ready".
+      cboSiteProfile.Items.Add(ssp.SiteDomain);
       cboSiteProfile.SelectedIndex = 0;
       
       //Bootup menu selection.

@@ -426,9 +426,7 @@ namespace PrilaTix
         {
             try
             {
-                string[] ParentIDs;
-                ParentIDs = this.LinkIDs.Split(new string[] { PrilaTix.LinkTree.Link_ParentID_Delimeter }, StringSplitOptions.RemoveEmptyEntries);
-                return ParentIDs;
+                return this.LinkIDs.Split(new string[] { PrilaTix.LinkTree.Link_ParentID_Delimeter }, StringSplitOptions.RemoveEmptyEntries);
             }
             catch
             {
@@ -443,8 +441,7 @@ namespace PrilaTix
         {
             try
             {
-                string[] ParentIDs = this.LinkIDs.Split(new string[] { PrilaTix.LinkTree.Link_ParentID_Delimeter }, StringSplitOptions.RemoveEmptyEntries);
-                return ParentIDs.Length;
+                return this.LinkIDs.Split(new string[] { PrilaTix.LinkTree.Link_ParentID_Delimeter }, StringSplitOptions.RemoveEmptyEntries).Length;
             }
             catch
             {
