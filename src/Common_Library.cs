@@ -100,5 +100,3 @@ namespace PrilaTix {
         HTTP_FORM_InSecure_Attributes
     }
 }
-
-namespace PrilaTix.Definations { }

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Net;
 using System.Windows.Forms;
-using PrilaTix.Definations;
 using PrilaTix.Properties;
 
 namespace PrilaTix.UserControls
