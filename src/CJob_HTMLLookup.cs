@@ -272,7 +272,7 @@ namespace PrilaTix
                 string sPage = string.Empty;
                 NameValueCollection pageResponseHeaders;
                 String serverResponseMessage = string.Empty;
-                long reqeustExecutionTimeMS = 0;
+                long requestExecutionTimeMS = 0;
                 // A non-empty serverResponseMessage is treated as "the request itself failed";
                 // every later content check is gated on it being empty, because sPage cannot be
                 // trusted then.
@@ -280,11 +280,11 @@ namespace PrilaTix
                                                  out sPage,
                                                  out pageResponseHeaders,
                                                  out serverResponseMessage,
-                                                 out reqeustExecutionTimeMS);
+                                                 out requestExecutionTimeMS);
 
 
                 //-----expected result
-                List<string> lstResultSummeries = new List<string>();
+                List<string> lstResultSummaries = new List<string>();
                 //----------------------------------------------------------------------
 
 
@@ -306,7 +306,7 @@ namespace PrilaTix
                     && serverResponseStatusCode != HttpStatusCode.OK)
                 {
                     actionResult.success = false;
-                    lstResultSummeries.Add("Condition failed: Status code should be 200 OK");
+                    lstResultSummaries.Add("Condition failed: Status code should be 200 OK");
                     actionResult.ShortErrorforNotification =
                         @"Web page monitor failed - Success criteria (Status code 200) did not match with the results: " + Environment.NewLine +
                         "[" + HTMLLookup_Configuration.URL + "]";
@@ -323,15 +323,15 @@ namespace PrilaTix
                     // Words are separated by ';' and empty entries are dropped, so "a;;b;" checks
                     // only "a" and "b"; a string made only of separators checks nothing and
                     // passes.
-                    string[] exceptedComponents = HTMLLookup_Configuration.SuccessCriteria_Verify_ResponseText.Split(new char[] { ';' },
+                    string[] expectedComponents = HTMLLookup_Configuration.SuccessCriteria_Verify_ResponseText.Split(new char[] { ';' },
                                                                                                                      StringSplitOptions.RemoveEmptyEntries);
                     
                     string notFoundWords = string.Empty;
-                    Util.FindMissingExpressioninText(sPage, exceptedComponents, out notFoundWords);
+                    Util.FindMissingExpressioninText(sPage, expectedComponents, out notFoundWords);
                     if (notFoundWords.Length > 0)
                     {
                         actionResult.success = false;
-                        lstResultSummeries.Add("Condition failed: Following words not found into response text: " + notFoundWords);
+                        lstResultSummaries.Add("Condition failed: Following words not found into response text: " + notFoundWords);
                         actionResult.DetailedErrorforNotification.AppendLine("Condition failed: Following words not found into response text: " + notFoundWords);
                         actionResult.ShortErrorforNotification =
                             @"Web page monitor failed - Success criteria (exepcted response) did not match with the results: " + Environment.NewLine +
@@ -354,7 +354,7 @@ namespace PrilaTix
                     if (foundWords.Length > 0)
                     {
                         actionResult.success = false;
-                        lstResultSummeries.Add("Condition failed: Following words should not exist into response text: " + foundWords);
+                        lstResultSummaries.Add("Condition failed: Following words should not exist into response text: " + foundWords);
                         actionResult.DetailedErrorforNotification.AppendLine("Condition failed: Following words should not exist into response text: " + foundWords);
                         actionResult.ShortErrorforNotification =
                             @"Web page monitor failed - Success criteria (unexepcted response) did not match with the results: " + Environment.NewLine +
@@ -368,12 +368,12 @@ namespace PrilaTix
                 if (serverResponseMessage.Length == 0 &&
                     HTMLLookup_Configuration.SuccessCriteria_Verify_MaxResponseTime &&
                     HTMLLookup_Configuration.SuccessCriteria_MaxResponseTime > 0 &&
-                    reqeustExecutionTimeMS > 0 &&
-                    reqeustExecutionTimeMS > HTMLLookup_Configuration.SuccessCriteria_MaxResponseTime * 1000)
+                    requestExecutionTimeMS > 0 &&
+                    requestExecutionTimeMS > HTMLLookup_Configuration.SuccessCriteria_MaxResponseTime * 1000)
                 {
                     actionResult.success = false;
 
-                    lstResultSummeries.Add(@"Condition failed: Request execution time is higher than defined limit of " + HTMLLookup_Configuration.SuccessCriteria_MaxResponseTime + " seconds");
+                    lstResultSummaries.Add(@"Condition failed: Request execution time is higher than defined limit of " + HTMLLookup_Configuration.SuccessCriteria_MaxResponseTime + " seconds");
                     actionResult.DetailedErrorforNotification.AppendLine(@"Condition failed: Request execution time is higher than defined limit of " + HTMLLookup_Configuration.SuccessCriteria_MaxResponseTime + " seconds");
                     actionResult.ShortErrorforNotification =
                         @"Web page monitor failed - Success criteria (max. request execution time) did not match with the results: " + Environment.NewLine +
@@ -393,7 +393,7 @@ namespace PrilaTix
                         actionResult.success = false;
                         // Angle brackets are stripped from the reported matches only; the search
                         // itself uses the variations list as given.
-                        lstResultSummeries.Add("Condition failed: Abusing words found into response text: " + foundWords.Replace("<", "").Replace(">", ""));
+                        lstResultSummaries.Add("Condition failed: Abusing words found into response text: " + foundWords.Replace("<", "").Replace(">", ""));
                         actionResult.DetailedErrorforNotification.AppendLine("Condition failed: Abusing words found into response text: " + foundWords.Replace("<", "").Replace(">", ""));
                         actionResult.ShortErrorforNotification =
                             @"Web page monitor failed - Success criteria (abusing words scan) did not match with the results: " + Environment.NewLine +
@@ -407,20 +407,20 @@ namespace PrilaTix
                     HTMLLookup_Configuration.FailureCriteria_ScanForSpamWords)
                 {
                     // Only spam words whose flag is true take part in the scan.
-                    var fiteredSpamWords = from p in DS.list_Spam_Words
+                    var filteredSpamWords = from p in DS.list_Spam_Words
                                            where p.Value
                                            select p;    
 
 
                     // ToDictionary throws if two entries share a key; that exception lands in the
                     // catch below and is reported as an execution failure.
-                    string[] words = fiteredSpamWords.ToDictionary(p => p.Key, p => p.Value).Keys.ToArray();
+                    string[] words = filteredSpamWords.ToDictionary(p => p.Key, p => p.Value).Keys.ToArray();
                     string foundWords = string.Empty;
                     Util.FindMatchingExpressioninText(sPage, words, out foundWords);
                     if (foundWords.Length > 0)
                     {
                         actionResult.success = false;
-                        lstResultSummeries.Add("Condition failed: Spam words found into response text: " + foundWords);
+                        lstResultSummaries.Add("Condition failed: Spam words found into response text: " + foundWords);
                         actionResult.DetailedErrorforNotification.AppendLine("Condition failed: Spam words found into response text: " + foundWords);
                         actionResult.ShortErrorforNotification =
                             @"Web page monitor failed - Success criteria (spam words scan) did not match with the results: " + Environment.NewLine +
@@ -429,13 +429,13 @@ namespace PrilaTix
                     }
                 }
 
-                actionResult.resultData = lstResultSummeries;
+                actionResult.resultData = lstResultSummaries;
                 
                 // Response time is reported only when the request succeeded, since a failed
                 // request's timing does not describe the page.
                 if (serverResponseMessage.Length == 0)
                 {
-                    actionResult.requestExecutionTimeMS = reqeustExecutionTimeMS;
+                    actionResult.requestExecutionTimeMS = requestExecutionTimeMS;
                 }
 
                 //notification

@@ -67,14 +67,14 @@ namespace PrilaTix
             // and gaps left by removed jobs are kept as null entries; with IDs 1, 2 and 4 the list
             // holds four entries and the third is null.
             List<CScheduledService> _data = new List<CScheduledService>(this.ScheduledServices.Keys.Max());
-            CScheduledService temp = null;
+            CScheduledService _service = null;
             // The loop reads Capacity, which the constructor set to the highest key, so every ID
             // from 1 to that key is visited exactly once.
             for (int ctr = 1; ctr <= _data.Capacity; ctr++)
             {
-                temp = null;
-                this.ScheduledServices.TryGetValue(ctr, out temp);
-                _data.Add(temp);
+                _service = null;
+                this.ScheduledServices.TryGetValue(ctr, out _service);
+                _data.Add(_service);
             }
 
             return _data;
@@ -246,7 +246,7 @@ namespace PrilaTix
             {
                 TotalExecutionTimeMS += e.requestExecutionTimeMS;
                 sender.ReportManager.ReportData_BasicSummary.TotalExecutionTimeMS += e.requestExecutionTimeMS;
-                sender.ExecutionLog.AppendLine("\tExecution time: " + e.requestExecutionTimeMS + " ms " + ((e.requestExecutionTimeMS > 1000) ? "/ " + System.Convert.ToInt64((e.requestExecutionTimeMS / 1000)) + " seconds" : ""));
+                sender.ExecutionLog.AppendLine("\tExecution time: " + e.requestExecutionTimeMS + " ms " + ((e.requestExecutionTimeMS > 1000) ? "/ " + (e.requestExecutionTimeMS / 1000) + " seconds" : ""));
             }
 
             if (this.MonitoringJob_UIControl != null)

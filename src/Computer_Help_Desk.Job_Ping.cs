@@ -233,12 +233,12 @@ namespace PrilaTix
                 string data = "aaaaaaaaaaaaaaaaaaaaaaaaaaaaaaaa";
                 byte[] buffer = System.Text.Encoding.ASCII.GetBytes(data);
                 // Ping expects milliseconds, so a 30 second timeout becomes 30000.
-                Int32 to = _timeOut * 1000;
+                Int32 timeOut = _timeOut * 1000;
                 PingOptions options = new PingOptions(_TTL, _doNotFragment);
 
                 // The reply arrives on PingCompletedCallback; this method only reports failures
                 // that occur before sending.
-                pingSender.SendAsync(_hostOrIPAddress, to, buffer, options, null);
+                pingSender.SendAsync(_hostOrIPAddress, timeOut, buffer, options, null);
             }
             catch (Exception ex)
             {
@@ -256,7 +256,6 @@ namespace PrilaTix
 
         private void ExecuteJob()
         {
-            string x;
             ActionResult ret = new ActionResult();
             PingReply reply = null;
 
@@ -267,8 +266,7 @@ namespace PrilaTix
                 //-------------------------------
 
                 DateTime dtStart = DateTime.Now;
-                x = dtStart.ToString();
-                ExecutionLog.AppendLine("Starting: " + x);
+                ExecutionLog.AppendLine("Starting: " + dtStart.ToString());
 
                 Ping pingSender = new Ping();
 
