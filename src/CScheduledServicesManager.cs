@@ -79,7 +79,7 @@ namespace PrilaTix
 
             return _data;
         }
-        public void ScheduledServices_SerializationData_Set_XXX()
+        public void ScheduledServices_SerializationData_Set()
         {
             // Rebuilding replaces all current jobs, and null entries written for gaps in ServiceID
             // are skipped.

@@ -136,7 +136,7 @@ namespace PrilaTix
         /// <summary>
         /// check if to execute the job on given day on interval basis
         /// </summary>
-        private bool PlannedToExecuteOnGivenDayInterval_XX(int _dayToAdd)
+        private bool PlannedToExecuteOnGivenDayInterval(int _dayToAdd)
         {
             // The day is the local clock shifted by _dayToAdd days, which may be negative; 0 gives
             // the same answer as PlannedToExecuteToday.
@@ -178,7 +178,7 @@ namespace PrilaTix
         /// if frequency is multiple executions in day basis.
         /// this calculates what is the next appropriate time.
         /// </summary>
-        public DateTime NextScheduleFor_DayWise_MultipleExecutionJob_XX()
+        public DateTime NextScheduleFor_DayWise_MultipleExecutionJob()
         {
             // Works on a copy, so the stored TimeToScheduleEvent is left unchanged.
             DateTime _timeToScheduleEvent = TimeToScheduleEvent;

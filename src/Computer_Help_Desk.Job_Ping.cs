@@ -210,7 +210,7 @@ namespace PrilaTix
 
         #region ASYNC call
         // Sends an asynchronous message to a host using the Ping class.
-        public void Ping_XX(string _hostOrIPAddress, out PingReply _pingReply, int _timeOut = 30, int _TTL = 128, bool _doNotFragment = true)
+        public void PingAsync(string _hostOrIPAddress, out PingReply _pingReply, int _timeOut = 30, int _TTL = 128, bool _doNotFragment = true)
         {
             ActionResult ret = new ActionResult();
             _pingReply = null;
@@ -485,7 +485,7 @@ namespace PrilaTix
             catch{}
         }
 
-        private static void DisplayReply_XX (PingReply reply)
+        private static void DisplayReply (PingReply reply)
         {
 
         }

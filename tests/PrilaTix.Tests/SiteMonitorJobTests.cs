@@ -271,7 +271,7 @@ namespace PrilaTix.Tests
                 return new CScheduledService { ServiceID = i + 1, ServiceDescriptionShort = output, SchedulerConfiguration = RunOnceNow(), ServiceStatus = ScheduledServiceStatus.Enabled, JobData = job.JobData };
             }).ToList();
             monitor.ScheduledServicesManager.ScheduledServices_SerializationData = saved;
-            monitor.ScheduledServicesManager.ScheduledServices_SerializationData_Set_XXX();
+            monitor.ScheduledServicesManager.ScheduledServices_SerializationData_Set();
 
             Assert.True(Ui.WaitFor(() => saved.All(Reported), 20000), "restored jobs report");
             Assert.Equal(1, Summary(saved[0]).TotalCount_JobCompleted);

@@ -71,7 +71,7 @@ namespace PrilaTix.Tests
             TimeSpan step = TimeSpan.FromMinutes(interval > 0 ? interval : 24 * 60);
             DateTime now = DateTime.Now;
 
-            DateTime next = schedule.NextScheduleFor_DayWise_MultipleExecutionJob_XX();
+            DateTime next = schedule.NextScheduleFor_DayWise_MultipleExecutionJob();
 
             Assert.True(next > now && next <= now + step, next + " after " + now);
             Assert.Equal(0, (next - DateTime.Today).Ticks % step.Ticks);
