@@ -101,13 +101,13 @@ namespace PrilaTix.UserControls
         {
             get
             {
-                int _mC = 0;
-                _mC += (Monitoring_ExternalProgramExecution.ScheduledServicesManager == null || Monitoring_ExternalProgramExecution.ScheduledServicesManager.ScheduledServices == null ? 0 : Monitoring_ExternalProgramExecution.ScheduledServicesManager.ScheduledServices.Count);
-                _mC += (Monitoring_FTPDownloads.ScheduledServicesManager == null || Monitoring_FTPDownloads.ScheduledServicesManager.ScheduledServices == null ? 0 : Monitoring_FTPDownloads.ScheduledServicesManager.ScheduledServices.Count);
-                _mC += (Monitoring_HTTPLookup.ScheduledServicesManager == null || Monitoring_HTTPLookup.ScheduledServicesManager.ScheduledServices == null ? 0 : Monitoring_HTTPLookup.ScheduledServicesManager.ScheduledServices.Count);
-                _mC += (Monitoring_Ping.ScheduledServicesManager == null || Monitoring_Ping.ScheduledServicesManager.ScheduledServices == null ? 0 : Monitoring_Ping.ScheduledServicesManager.ScheduledServices.Count);
-                _mC += (Monitoring_ServerFiles.ScheduledServicesManager == null || Monitoring_ServerFiles.ScheduledServicesManager.ScheduledServices == null ? 0 : Monitoring_ServerFiles.ScheduledServicesManager.ScheduledServices.Count);
-                return _mC;
+                int _monitorsCount = 0;
+                _monitorsCount += (Monitoring_ExternalProgramExecution.ScheduledServicesManager == null || Monitoring_ExternalProgramExecution.ScheduledServicesManager.ScheduledServices == null ? 0 : Monitoring_ExternalProgramExecution.ScheduledServicesManager.ScheduledServices.Count);
+                _monitorsCount += (Monitoring_FTPDownloads.ScheduledServicesManager == null || Monitoring_FTPDownloads.ScheduledServicesManager.ScheduledServices == null ? 0 : Monitoring_FTPDownloads.ScheduledServicesManager.ScheduledServices.Count);
+                _monitorsCount += (Monitoring_HTTPLookup.ScheduledServicesManager == null || Monitoring_HTTPLookup.ScheduledServicesManager.ScheduledServices == null ? 0 : Monitoring_HTTPLookup.ScheduledServicesManager.ScheduledServices.Count);
+                _monitorsCount += (Monitoring_Ping.ScheduledServicesManager == null || Monitoring_Ping.ScheduledServicesManager.ScheduledServices == null ? 0 : Monitoring_Ping.ScheduledServicesManager.ScheduledServices.Count);
+                _monitorsCount += (Monitoring_ServerFiles.ScheduledServicesManager == null || Monitoring_ServerFiles.ScheduledServicesManager.ScheduledServices == null ? 0 : Monitoring_ServerFiles.ScheduledServicesManager.ScheduledServices.Count);
+                return _monitorsCount;
             }
         }
         
@@ -340,38 +340,37 @@ namespace PrilaTix.UserControls
                 jobSettings.MetaFilePath = newMonitor.txtMetaFilePath.Text;
                 jobSettings.SupressNotiifcationOfMissingFiles = newMonitor.chkSupressNotificationOfMissingFiles.Checked;
                 jobSettings.SupressNotificationOfNewFiles = newMonitor.chkSupressNotificationOfNewFiles.Checked;
-                CFSMonitoring_Base mData = null;
+                CFSMonitoring_Base metaData = null;
                 // Load errors are returned, not thrown. A returned exception is rethrown with the
                 // file path and shown by the catch below.
-                Exception exc = CFSMonitoring_Base.LoadDataFromMetaFile(jobSettings.MetaFilePath, ref mData);
+                Exception exc = CFSMonitoring_Base.LoadDataFromMetaFile(jobSettings.MetaFilePath, ref metaData);
                 if (exc != null)
                 {
                     throw new Exception("Failed to load meta file : " + jobSettings.MetaFilePath + Environment.NewLine + "Error: " + exc.Message);
                 }
 
-                if (mData == null)
+                if (metaData == null)
                 {
                     MessageBox.Show("Failed to load meta data from " + jobSettings.MetaFilePath, "Meta file error...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
 
                 Form_FTPConnectionSettings ftpSettings = new Form_FTPConnectionSettings();
-                ftpSettings.ConnectionSettings = mData.ConnectionSettings;
+                ftpSettings.ConnectionSettings = metaData.ConnectionSettings;
                 // The server path is prefilled from the metafile's root folder URL.
-                ftpSettings.ConnectionSettings.FTPServerPath = mData.RootFolder.URLText;
+                ftpSettings.ConnectionSettings.FTPServerPath = metaData.RootFolder.URLText;
 
-                DialogResult rslt_ft = ftpSettings.ShowDialog();
-                if (rslt_ft != DialogResult.OK)
+                if (ftpSettings.ShowDialog() != DialogResult.OK)
                 {
                     return;
                 }
 
-                mData.ConnectionSettings = ftpSettings.ConnectionSettings;
+                metaData.ConnectionSettings = ftpSettings.ConnectionSettings;
                 
                 //turn off keep alive for FTP session as we would be setting up a new session for background job.
                 //If FTP sessions are having KeepAlive as on then a new instance of FTP Client would be refused connection to FTP server.
-                mData.ConnectionSettings.KeepAlive = false; 
-                mData.ConnectionSettings.KeepAliveIOOperations = false;
+                metaData.ConnectionSettings.KeepAlive = false; 
+                metaData.ConnectionSettings.KeepAliveIOOperations = false;
 
                 // The dialog gets this instance and nothing is read back from the form. The same
                 // instance becomes the service's schedule.
@@ -392,7 +391,7 @@ namespace PrilaTix.UserControls
                 _srv.ServiceStatus = ScheduledServiceStatus.Enabled;
 
                 CJob_ServerFiles_Monitoring _newJob = new CJob_ServerFiles_Monitoring(jobSettings);
-                _newJob.MetaData = mData;
+                _newJob.MetaData = metaData;
                 _srv.Job = _newJob;
 
                 this.Monitoring_ServerFiles.ScheduledServicesManager.Add(_srv, false);
@@ -413,8 +412,7 @@ namespace PrilaTix.UserControls
 
                 Form_MonitoringJob_HTMLLooup_Settings configurationForm = new Form_MonitoringJob_HTMLLooup_Settings();
                 configurationForm.ShowDialog();
-                DialogResult rslt_1 = configurationForm.DialogResult;
-                if (rslt_1 != DialogResult.OK)
+                if (configurationForm.DialogResult != DialogResult.OK)
                 {
                     return;
                 }
@@ -423,8 +421,7 @@ namespace PrilaTix.UserControls
                 CSchedulerConfiguration schedulerSettings = new CSchedulerConfiguration();
                 Form_SchedulerSettings frmSchedule = new Form_SchedulerSettings(schedulerSettings);
                 frmSchedule.ShowDialog();
-                rslt_1 = frmSchedule.DialogResult;
-                if (rslt_1 != DialogResult.OK)
+                if (frmSchedule.DialogResult != DialogResult.OK)
                 {
                     return;
                 }
@@ -462,8 +459,7 @@ namespace PrilaTix.UserControls
                 CSchedulerConfiguration schedulerSettings = new CSchedulerConfiguration();
                 Form_SchedulerSettings frmSchedule = new Form_SchedulerSettings(schedulerSettings);
                 frmSchedule.ShowDialog();
-                DialogResult rslt_1 = frmSchedule.DialogResult;
-                if (rslt_1 != DialogResult.OK)
+                if (frmSchedule.DialogResult != DialogResult.OK)
                 {
                     return;
                 }
@@ -513,8 +509,7 @@ namespace PrilaTix.UserControls
                 CSchedulerConfiguration schedulerSettings = new CSchedulerConfiguration();
                 Form_SchedulerSettings frmSchedule = new Form_SchedulerSettings(schedulerSettings);
                 frmSchedule.ShowDialog();
-                DialogResult rslt_1 = frmSchedule.DialogResult;
-                if (rslt_1 != DialogResult.OK)
+                if (frmSchedule.DialogResult != DialogResult.OK)
                 {
                     return;
                 }
@@ -813,7 +808,7 @@ namespace PrilaTix.UserControls
 
         void Export_Job_Config_Data()
         {
-            System.Xml.Serialization.XmlSerializer writer = null;
+            System.Xml.Serialization.XmlSerializer serializer = null;
             System.IO.TextWriter _writer = null;
 
             try
@@ -875,9 +870,9 @@ namespace PrilaTix.UserControls
                     _dataToBeSerialized.Add(Monitoring_Ping.ScheduledServicesManager);
                     _dataToBeSerialized.Add(Monitoring_ServerFiles.ScheduledServicesManager);
 
-                    writer = new System.Xml.Serialization.XmlSerializer(typeof(List<CScheduledServicesManager>));
+                    serializer = new System.Xml.Serialization.XmlSerializer(typeof(List<CScheduledServicesManager>));
                     _writer = new System.IO.StreamWriter(_filePath, false);
-                    writer.Serialize(_writer, _dataToBeSerialized);
+                    serializer.Serialize(_writer, _dataToBeSerialized);
                 }
             }
             catch (Exception exc)
@@ -890,7 +885,7 @@ namespace PrilaTix.UserControls
                 {
                     _writer.Close();
                 }
-                writer = null;
+                serializer = null;
             }
         }
 
@@ -898,7 +893,7 @@ namespace PrilaTix.UserControls
         {
             System.Xml.Serialization.XmlSerializer serializer = null;
             System.IO.FileStream _fileStream = null;
-            List<CScheduledServicesManager> staleData = new List<CScheduledServicesManager>();
+            List<CScheduledServicesManager> savedManagers = new List<CScheduledServicesManager>();
             try
             {
                 string _filePath = String.Empty;
@@ -920,19 +915,19 @@ namespace PrilaTix.UserControls
                 _readerSettings.XmlResolver = null;
                 using (System.Xml.XmlReader _xmlReader = System.Xml.XmlReader.Create(_fileStream, _readerSettings))
                 {
-                    staleData = (List<CScheduledServicesManager>)serializer.Deserialize(_xmlReader);
+                    savedManagers = (List<CScheduledServicesManager>)serializer.Deserialize(_xmlReader);
                 }
                 // The file must hold at least five managers. The export below always writes all
                 // five, including the FTP download manager, so a shorter list is treated as an
                 // unusable file.
-                if (staleData == null || staleData.Count < 5)
+                if (savedManagers == null || savedManagers.Count < 5)
                 {
                     MessageBox.Show("Failed to load configuration data!");
                     // The list holds fewer than five managers, or none, so nothing is imported.
                     return;
                 }
 
-                bool _pauseState_ServiceManager_ScheduledServicesManager = Monitoring_ExternalProgramExecution.ScheduledServicesManager.ServiceManagerJobPaused;
+                bool _pauseState_Monitoring_ExternalProgramExecution = Monitoring_ExternalProgramExecution.ScheduledServicesManager.ServiceManagerJobPaused;
                 bool _pauseState_Monitoring_Ping = Monitoring_Ping.ScheduledServicesManager.ServiceManagerJobPaused;
                 bool _pauseState_Monitoring_HTTPLookup = Monitoring_HTTPLookup.ScheduledServicesManager.ServiceManagerJobPaused;
                 bool _pauseState_Monitoring_FTPDownloads = Monitoring_FTPDownloads.ScheduledServicesManager.ServiceManagerJobPaused;
@@ -946,14 +941,13 @@ namespace PrilaTix.UserControls
                 Monitoring_FTPDownloads.ScheduledServicesManager.ServiceManagerJobPaused = true;
                 Monitoring_ServerFiles.ScheduledServicesManager.ServiceManagerJobPaused = true;
 
-                string[] tosDt;
-                DateTimeKind dtK;
-                CJob_ServerFiles_Monitoring Server_Nonstale;
+                string[] timeToScheduleParts;
+                DateTimeKind timeToScheduleKind;
+                CJob_ServerFiles_Monitoring serverFilesJob;
                 Form_FTPConnectionSettings ftpForm;
-                DialogResult dlgRslt;
                 try
                 {
-                    foreach (CScheduledServicesManager savedManager in staleData)//External Program Execution, FTP Download, Monitoring HTTP, Monitoring Ping, Monitoring Server Files
+                    foreach (CScheduledServicesManager savedManager in savedManagers)//External Program Execution, FTP Download, Monitoring HTTP, Monitoring Ping, Monitoring Server Files
                     {
                         foreach (CScheduledService savedService in savedManager.ScheduledServices_SerializationData)
                         {
@@ -999,11 +993,11 @@ namespace PrilaTix.UserControls
 
                             // The stored schedule time has the form "ticks;kind", e.g.
                             // "638000000000000000;Local". Empty parts are dropped before indexing.
-                            tosDt = savedService.SchedulerConfiguration.TimeToScheduleEvent_Serialized.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+                            timeToScheduleParts = savedService.SchedulerConfiguration.TimeToScheduleEvent_Serialized.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                             // Only "local" and "unspecified" (any case) map to their kinds; any other
                             // text is read as Utc.
-                            dtK = tosDt[1].ToLowerInvariant() == "local" ? DateTimeKind.Local : tosDt[1].ToLowerInvariant() == "unspecified" ? DateTimeKind.Unspecified : DateTimeKind.Utc;
-                            savedService.SchedulerConfiguration.TimeToScheduleEvent = new DateTime(Convert.ToInt64(tosDt[0]), dtK);
+                            timeToScheduleKind = timeToScheduleParts[1].ToLowerInvariant() == "local" ? DateTimeKind.Local : timeToScheduleParts[1].ToLowerInvariant() == "unspecified" ? DateTimeKind.Unspecified : DateTimeKind.Utc;
+                            savedService.SchedulerConfiguration.TimeToScheduleEvent = new DateTime(Convert.ToInt64(timeToScheduleParts[0]), timeToScheduleKind);
                             // Services are routed by the control name saved in the manager, not by
                             // their position in the file. A manager whose name matches none of the
                             // branches adds nothing.
@@ -1022,26 +1016,24 @@ namespace PrilaTix.UserControls
                             else if (savedManager.MonitoringControlID == this.Monitoring_ServerFiles.Name)
                             {
                                 //if password is not saved ask ftp connection details again
-                                Server_Nonstale = (CJob_ServerFiles_Monitoring)savedService.Job;
+                                serverFilesJob = (CJob_ServerFiles_Monitoring)savedService.Job;
                                 // If the user cancels the connection dialog, this service is dropped
                                 // from the import without a message.
-                                if (Server_Nonstale.MetaData.ConnectionSettings.Password == "?")
+                                if (serverFilesJob.MetaData.ConnectionSettings.Password == "?")
                                 {
                                     ftpForm = new Form_FTPConnectionSettings();
-                                    ftpForm.ConnectionSettings = Server_Nonstale.MetaData.ConnectionSettings;
-                                    ftpForm.ConnectionSettings.FTPServerPath = Server_Nonstale.MetaData.RootFolder.URLText;
+                                    ftpForm.ConnectionSettings = serverFilesJob.MetaData.ConnectionSettings;
+                                    ftpForm.ConnectionSettings.FTPServerPath = serverFilesJob.MetaData.RootFolder.URLText;
 
-                                    dlgRslt = ftpForm.ShowDialog();
-
-                                    if (dlgRslt == DialogResult.OK)
+                                    if (ftpForm.ShowDialog() == DialogResult.OK)
                                     {
-                                        Server_Nonstale.MetaData.ConnectionSettings = ftpForm.ConnectionSettings;
+                                        serverFilesJob.MetaData.ConnectionSettings = ftpForm.ConnectionSettings;
 
                                         //turn off keep alive for FTP session as we would be setting up a new session for background job.
                                         //If FTP sessions are having KeepAlive as on then a new instance of FTP Client would be refused connection to FTP server.
-                                        Server_Nonstale.MetaData.ConnectionSettings.KeepAlive = false;
-                                        Server_Nonstale.MetaData.ConnectionSettings.KeepAliveIOOperations = false;
-                                        Server_Nonstale = null;
+                                        serverFilesJob.MetaData.ConnectionSettings.KeepAlive = false;
+                                        serverFilesJob.MetaData.ConnectionSettings.KeepAliveIOOperations = false;
+                                        serverFilesJob = null;
                                         this.Monitoring_ServerFiles.ScheduledServicesManager.Add(savedService, true);
                                     }
                                 }
@@ -1056,7 +1048,7 @@ namespace PrilaTix.UserControls
                 finally
                 {
                     //revert back to original state
-                    Monitoring_ExternalProgramExecution.ScheduledServicesManager.ServiceManagerJobPaused = _pauseState_ServiceManager_ScheduledServicesManager;
+                    Monitoring_ExternalProgramExecution.ScheduledServicesManager.ServiceManagerJobPaused = _pauseState_Monitoring_ExternalProgramExecution;
                     Monitoring_Ping.ScheduledServicesManager.ServiceManagerJobPaused = _pauseState_Monitoring_Ping;
                     Monitoring_HTTPLookup.ScheduledServicesManager.ServiceManagerJobPaused = _pauseState_Monitoring_HTTPLookup;
                     Monitoring_FTPDownloads.ScheduledServicesManager.ServiceManagerJobPaused = _pauseState_Monitoring_FTPDownloads;
