@@ -97,8 +97,8 @@ namespace PrilaTix
                 _item.SubItems.Add(_summary.TotalCount_JobCompleted.ToString());
                 _item.SubItems.Add(_summary.TotalCount_JobFailed.ToString());
                 _item.SubItems.Add(_summary.TotalExecutionTimeMS > 0 && _summary.TotalCount_JobCompleted > 0 ? (_summary.TotalExecutionTimeMS / _summary.TotalCount_JobCompleted).ToString() + " ms" : "NA");
-                _item.SubItems.Add(_srv.LastExecutedAt == CScheduledService._dateUndefined ? "" : _srv.LastExecutedAt.ToString());
-                _item.SubItems.Add(_srv.NextScheduledAt == CScheduledService._dateUndefined ? "" : _srv.NextScheduledAt.ToString());
+                _item.SubItems.Add(_srv.LastExecutedAt == CScheduledService.DateUndefined ? "" : _srv.LastExecutedAt.ToString());
+                _item.SubItems.Add(_srv.NextScheduledAt == CScheduledService.DateUndefined ? "" : _srv.NextScheduledAt.ToString());
                 _listView.Items.Add(_item);
             }
         }

@@ -23,9 +23,9 @@ namespace PrilaTix
         private CSchedulerConfiguration _schedulerConfiguration = new CSchedulerConfiguration();
         private String _serviceDescription = String.Empty, _serviceDescriptionShort = String.Empty;
         /// <summary>
-        /// Both times start at _dateUndefined, which the scheduler reads as never executed.
+        /// Both times start at DateUndefined, which the scheduler reads as never executed.
         /// </summary>
-        private DateTime _lastExecutedAt = _dateUndefined, _nextScheduledAt = _dateUndefined;
+        private DateTime _lastExecutedAt = DateUndefined, _nextScheduledAt = DateUndefined;
 
         #endregion
 
@@ -138,6 +138,6 @@ namespace PrilaTix
         /// <summary>
         /// Marks a date as not set; the string is read with the current culture's date format.
         /// </summary>
-        public static DateTime _dateUndefined = Convert.ToDateTime("01-01-1900");
+        public static DateTime DateUndefined = Convert.ToDateTime("01-01-1900");
     }
 }

@@ -413,7 +413,7 @@ namespace PrilaTix
             try
             {
                 CScheduledService _scheduledServiceInstance = null;
-                DateTime dateToday = CScheduledService._dateUndefined, timeToSchedule = CScheduledService._dateUndefined;
+                DateTime dateToday = CScheduledService.DateUndefined, timeToSchedule = CScheduledService.DateUndefined;
 
                 foreach (var key in this.ScheduledServices.Keys)
                 {
@@ -463,7 +463,7 @@ namespace PrilaTix
 
                         else if (_scheduledServiceInstance.SchedulerConfiguration.SchedulerFrequencyType == CSchedulerConfiguration.SchedulerFrequencyTypes.MultipleExecutionPerDay)
                         {
-                            if (_scheduledServiceInstance.Count_TotalExecution == 0 || _scheduledServiceInstance.LastExecutedAt == CScheduledService._dateUndefined)
+                            if (_scheduledServiceInstance.Count_TotalExecution == 0 || _scheduledServiceInstance.LastExecutedAt == CScheduledService.DateUndefined)
                             {
                                 timeToSchedule = _scheduledServiceInstance.SchedulerConfiguration.TimeToScheduleEvent;
                                 // The first run takes the configured time of day placed on today's

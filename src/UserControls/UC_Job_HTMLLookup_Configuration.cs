@@ -258,15 +258,15 @@ namespace PrilaTix.UserControls
                 if(IsFormTopMost)
                     this.FindForm().TopMost = false;
 
-                Form_WordSelection fe = new Form_WordSelection();
-                fe.UpdateUIList_With_WordList(_wordList);
-                fe.ShowDialog();
+                Form_WordSelection frmWordSelection = new Form_WordSelection();
+                frmWordSelection.UpdateUIList_With_WordList(_wordList);
+                frmWordSelection.ShowDialog();
 
-                if (fe.DialogResult == DialogResult.OK)
+                if (frmWordSelection.DialogResult == DialogResult.OK)
                 {
-                    _wordList = fe.SelectedWordsList;
+                    _wordList = frmWordSelection.SelectedWordsList;
                 }
-                fe.Dispose();
+                frmWordSelection.Dispose();
 
                 this.FindForm().TopMost = IsFormTopMost;
 

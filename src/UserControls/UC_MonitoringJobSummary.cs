@@ -138,17 +138,17 @@ namespace PrilaTix.UserControls
                 );
         }
         private delegate void SetCallback_RefreshUIState(object args);
-        public void RefreshUIState(object _IJobImplementer)
+        public void RefreshUIState(object _jobImplementer)
         {
             try
             {
                 // Let us make this usercontrol thread safe that will hold the application from crashing
                 if (this.txtTotalInstance.InvokeRequired)
                 {
-                    UC_MonitoringJobSummary.SetCallback_RefreshUIState d = new SetCallback_RefreshUIState(RefreshUIState);
+                    UC_MonitoringJobSummary.SetCallback_RefreshUIState refreshCallback = new SetCallback_RefreshUIState(RefreshUIState);
                     // Invoke blocks until the UI thread runs this same method with the same
                     // argument, which then takes the else branch.
-                    this.Invoke(d, new object[] { _IJobImplementer });
+                    this.Invoke(refreshCallback, new object[] { _jobImplementer });
                 }
                 else
                 {
@@ -173,7 +173,7 @@ namespace PrilaTix.UserControls
                     }
                     lblTitle.ForeColor = ScheduledServicesManager.ServiceManagerJobPaused ? TitleColor_MonitorDisabled : TitleColor_MonitorEnabled;
 
-                    if (_IJobImplementer != null)
+                    if (_jobImplementer != null)
                     {
                         IJobImplementer jobImplementer;
                         try
@@ -181,7 +181,7 @@ namespace PrilaTix.UserControls
                             // The parameterless overload passes a plain object, so this cast fails
                             // and the method returns after updating the counters, without raising
                             // RefreshStatusRequest.
-                            jobImplementer = (IJobImplementer)_IJobImplementer;
+                            jobImplementer = (IJobImplementer)_jobImplementer;
                         }
                         catch
                         {

@@ -14,7 +14,7 @@ namespace PrilaTix.UserControls
         {
             InitializeComponent();
 
-            InitializedControls();
+            InitializeControls();
         }
 
         #region Load control
@@ -27,7 +27,7 @@ namespace PrilaTix.UserControls
 
         #region Intialize controls
 
-        private void InitializedControls()
+        private void InitializeControls()
         {
             try
             {
