@@ -210,7 +210,7 @@ namespace PrilaTix
 
         #region ASYNC call
         // Sends an asynchronous message to a host using the Ping class.
-        public void Ping_XX(string _hostOrIPAddress, out PingReply _pingReply, int _timeOut = 30, int _TTL = 128, bool _doNotFragment = true)
+        public void PingAsync(string _hostOrIPAddress, out PingReply _pingReply, int _timeOut = 30, int _TTL = 128, bool _doNotFragment = true)
         {
             ActionResult ret = new ActionResult();
             _pingReply = null;
@@ -233,12 +233,12 @@ namespace PrilaTix
                 string data = "aaaaaaaaaaaaaaaaaaaaaaaaaaaaaaaa";
                 byte[] buffer = System.Text.Encoding.ASCII.GetBytes(data);
                 // Ping expects milliseconds, so a 30 second timeout becomes 30000.
-                Int32 to = _timeOut * 1000;
+                Int32 timeOut = _timeOut * 1000;
                 PingOptions options = new PingOptions(_TTL, _doNotFragment);
 
                 // The reply arrives on PingCompletedCallback; this method only reports failures
                 // that occur before sending.
-                pingSender.SendAsync(_hostOrIPAddress, to, buffer, options, null);
+                pingSender.SendAsync(_hostOrIPAddress, timeOut, buffer, options, null);
             }
             catch (Exception ex)
             {
@@ -256,7 +256,6 @@ namespace PrilaTix
 
         private void ExecuteJob()
         {
-            string x;
             ActionResult ret = new ActionResult();
             PingReply reply = null;
 
@@ -267,8 +266,7 @@ namespace PrilaTix
                 //-------------------------------
 
                 DateTime dtStart = DateTime.Now;
-                x = dtStart.ToString();
-                ExecutionLog.AppendLine("Starting: " + x);
+                ExecutionLog.AppendLine("Starting: " + dtStart.ToString());
 
                 Ping pingSender = new Ping();
 
@@ -487,7 +485,7 @@ namespace PrilaTix
             catch{}
         }
 
-        private static void DisplayReply_XX (PingReply reply)
+        private static void DisplayReply (PingReply reply)
         {
 
         }
